@@ -1,7 +1,7 @@
 using ZenlaZo.Helper;
 using ZenlaZo.Models;
 using ZenlaZo.PhicSoapService;
-using ZenlaZo.WADL.WADL;
+using static ZenlaZo.WADL.WADL;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

@@ -1,0 +1,65 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+
+namespace ZenlaZo.Tests
+{
+    /// <summary>
+    /// Starts a stand-in server from stubs/ (built by the solution) on a free loopback port.
+    /// </summary>
+    public sealed class StandIn : IDisposable
+    {
+        public static readonly string Root = FindRoot();
+        private readonly Process _process;
+        public int Port { get; }
+
+        public StandIn(string project, params string[] args)
+        {
+            Port = FreePort();
+            var dll = Path.Combine(Root, "stubs", project, "bin", "Debug", "net10.0", project + ".dll");
+            var info = new ProcessStartInfo("dotnet", "\"" + dll + "\" " + Port + " " + string.Join(" ", args))
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+                RedirectStandardError = true,
+            };
+            _process = Process.Start(info);
+            _process.OutputDataReceived += (s, e) => { };
+            _process.ErrorDataReceived += (s, e) => { };
+            _process.BeginOutputReadLine();
+            _process.BeginErrorReadLine();
+            var deadline = DateTime.Now.AddSeconds(30);
+            while (DateTime.Now < deadline)
+            {
+                try { using (new TcpClient("127.0.0.1", Port)) return; }
+                catch (SocketException) { Thread.Sleep(200); }
+            }
+            Dispose();
+            throw new InvalidOperationException(project + " did not start");
+        }
+
+        public void Dispose()
+        {
+            try { if (!_process.HasExited) _process.Kill(); } catch (InvalidOperationException) { }
+        }
+
+        private static int FreePort()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+
+        private static string FindRoot()
+        {
+            var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            while (dir != null && !File.Exists(Path.Combine(dir.FullName, "BackEnd.sln"))) dir = dir.Parent;
+            return dir?.FullName ?? throw new InvalidOperationException("BackEnd.sln not found");
+        }
+    }
+}
