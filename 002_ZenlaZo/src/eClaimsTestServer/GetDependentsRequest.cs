@@ -1,4 +1,4 @@
-namespace ZenlaZo.eClaimsTestServer {
+namespace ZenlaZo.PhicSoapService {
     using System.ServiceModel;
     
     
@@ -7,7 +7,7 @@ namespace ZenlaZo.eClaimsTestServer {
     [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetDependents", WrapperNamespace="urn:PhilhealthLibrary-PhilhealthService", 
         IsWrapped=true)]
-    public class GetDependentsRequest {
+    public partial class GetDependentsRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="", Order=0)]
         public string pUserName;

@@ -5,6 +5,7 @@ namespace ZenlaZo.eClaimsTestServer {
     using System.ServiceModel;
     using System.ComponentModel;
     using System.Threading.Tasks;
+    using ZenlaZo.PhicSoapService;
     
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
@@ -186,6 +187,36 @@ namespace ZenlaZo.eClaimsTestServer {
             this.aMemType = aMemType;
             this.aTargetDate = aTargetDate;
         }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="eMMHRUploadResponse", WrapperNamespace="urn:PhilhealthLibrary-MMHRService", IsWrapped=true)]
+    public class eMMHRUploadResponse {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="", Order=0)]
+        public string Result;
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="eMMHRFileCheckResponse", WrapperNamespace="urn:PhilhealthLibrary-MMHRService", IsWrapped=true)]
+    public class eMMHRFileCheckResponse {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="", Order=0)]
+        public bool Result;
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="CheckContributionResponse", WrapperNamespace="urn:PhilhealthLibrary-InternalService", IsWrapped=true)]
+    public class CheckContributionResponse {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="", Order=0)]
+        public string Result;
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]

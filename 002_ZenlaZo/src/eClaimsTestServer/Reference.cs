@@ -1,4 +1,4 @@
-namespace ZenlaZo.eClaimsTestServer {
+namespace ZenlaZo.PhicSoapService {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -367,21 +367,8 @@ namespace ZenlaZo.eClaimsTestServer {
         public string Result;
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlRootAttribute("addRequiredDocument", Namespace="http://28f6522a-bf65-4571-adf2-07a4f2eda2b6/", IsNullable=false)]
     public partial class addRequiredDocumentRequest {
-        
-        public string pUserName;
-        
-        public string pUserPassword;
-        
-        public string pHospitalCode;
-        
-        public string pSeriesLhioNo;
-        
-        public string pXML;
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
@@ -394,31 +381,8 @@ namespace ZenlaZo.eClaimsTestServer {
         public bool Result;
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlRootAttribute("SearchMember", Namespace="http://28f6522a-bf65-4571-adf2-07a4f2eda2b6/", IsNullable=false)]
     public partial class SearchMemberRequest {
-        
-        public string pUserName;
-        
-        public string pUserPassword;
-        
-        public string pApplicationName;
-        
-        public string pHospitalCode;
-        
-        public string pPIN;
-        
-        public string pMemberLastName;
-        
-        public string pMemberFirstName;
-        
-        public string pMemberMiddleName;
-        
-        public string pMemberSuffix;
-        
-        public string pMemberBirthDate;
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
@@ -431,21 +395,8 @@ namespace ZenlaZo.eClaimsTestServer {
         public string Result;
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlRootAttribute("GetDependents", Namespace="http://28f6522a-bf65-4571-adf2-07a4f2eda2b6/", IsNullable=false)]
     public partial class GetDependentsRequest {
-        
-        public string pUserName;
-        
-        public string pUserPassword;
-        
-        public string pApplicationName;
-        
-        public string pHospitalCode;
-        
-        public string pPIN;
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
@@ -458,27 +409,8 @@ namespace ZenlaZo.eClaimsTestServer {
         public string Result;
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlRootAttribute("EnrollMember", Namespace="http://28f6522a-bf65-4571-adf2-07a4f2eda2b6/", IsNullable=false)]
     public partial class EnrollMemberRequest {
-        
-        public string pUserName;
-        
-        public string pUserPassword;
-        
-        public string pApplicationName;
-        
-        public string pHospitalCode;
-        
-        public string pPIN;
-        
-        public string pAdmissionDate;
-        
-        public string pHospitalUserID;
-        
-        public string pIsAbandoned;
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
@@ -491,19 +423,8 @@ namespace ZenlaZo.eClaimsTestServer {
         public bool Result;
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlRootAttribute("SearchHospital", Namespace="http://28f6522a-bf65-4571-adf2-07a4f2eda2b6/", IsNullable=false)]
     public partial class SearchHospitalRequest {
-        
-        public string pUserName;
-        
-        public string pUserPassword;
-        
-        public string pHospitalCode;
-        
-        public string pHospitalName;
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
@@ -516,23 +437,8 @@ namespace ZenlaZo.eClaimsTestServer {
         public string Result;
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlRootAttribute("SearchCaseRate", Namespace="http://28f6522a-bf65-4571-adf2-07a4f2eda2b6/", IsNullable=false)]
     public partial class SearchCaseRateRequest {
-        
-        public string pUserName;
-        
-        public string pUserPassword;
-        
-        public string pHospitalCode;
-        
-        public string pICD;
-        
-        public string pRVS;
-        
-        public string pDescription;
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
@@ -545,61 +451,8 @@ namespace ZenlaZo.eClaimsTestServer {
         public string Result;
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlRootAttribute("isClaimEligible2", Namespace="http://28f6522a-bf65-4571-adf2-07a4f2eda2b6/", IsNullable=false)]
     public partial class isClaimEligible2Request {
-        
-        public string pUserName;
-        
-        public string pUserPassword;
-        
-        public string pHospitalCode;
-        
-        public string pMemberPIN;
-        
-        public string pMemberLastName;
-        
-        public string pMemberFirstName;
-        
-        public string pMemberMiddleName;
-        
-        public string pMemberSuffix;
-        
-        public string pMemberBirthDate;
-        
-        public string pMemberSex;
-        
-        public string pMailingAddress;
-        
-        public string pZipCode;
-        
-        public string pPatientIs;
-        
-        public string pAdmissionDate;
-        
-        public string pDischargeDate;
-        
-        public string pPatientLastName;
-        
-        public string pPatientFirstName;
-        
-        public string pPatientMiddleName;
-        
-        public string pPatientSuffix;
-        
-        public string pPatientBirthDate;
-        
-        public string pPatientSex;
-        
-        public string pMembershipType;
-        
-        public string pPEN;
-        
-        public string pEmployerName;
-        
-        public string pIsFinal;
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
@@ -612,21 +465,8 @@ namespace ZenlaZo.eClaimsTestServer {
         public string Result;
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlRootAttribute("SearchEmployer", Namespace="http://28f6522a-bf65-4571-adf2-07a4f2eda2b6/", IsNullable=false)]
     public partial class SearchEmployerRequest {
-        
-        public string pUserName;
-        
-        public string pUserPassword;
-        
-        public string pHospitalCode;
-        
-        public string pPEN;
-        
-        public string pEmployerName;
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]

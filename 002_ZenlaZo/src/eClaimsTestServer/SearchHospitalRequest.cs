@@ -1,4 +1,4 @@
-namespace ZenlaZo.eClaimsTestServer {
+namespace ZenlaZo.PhicSoapService {
     using System.ServiceModel;
     
     
@@ -7,7 +7,7 @@ namespace ZenlaZo.eClaimsTestServer {
     [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
     [System.ServiceModel.MessageContractAttribute(WrapperName="SearchHospital", WrapperNamespace="urn:PhilhealthLibrary-PhilhealthService", 
         IsWrapped=true)]
-    public class SearchHospitalRequest {
+    public partial class SearchHospitalRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="", Order=0)]
         public string pUserName;
