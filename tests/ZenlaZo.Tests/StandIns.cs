@@ -1,9 +1,15 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Text.RegularExpressions;
 using System.Threading;
+using System.Xml.Linq;
+using ZenlaZo.Implementations;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
 namespace ZenlaZo.Tests
 {
@@ -13,6 +19,35 @@ namespace ZenlaZo.Tests
     public sealed class StandIn : IDisposable
     {
         public static readonly string Root = FindRoot();
+
+        /// <summary>The library's own token, which a caller passes through XmlCryptSetting.</summary>
+        public static readonly string LibraryToken = (string)typeof(ElectronicClaims)
+            .GetField("DEFAULT_TOKEN", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+
+        private static readonly Lazy<StandIn> _philHealth = new Lazy<StandIn>(() =>
+        {
+            var standIn = new StandIn("PhilHealthStandIn");
+            PointLibraryAt(standIn.Port);
+            AppDomain.CurrentDomain.ProcessExit += (s, e) => standIn.Dispose();
+            return standIn;
+        });
+
+        /// <summary>One PhilHealth stand-in for the whole run, with the library's config pointed at it.</summary>
+        public static StandIn PhilHealth => _philHealth.Value;
+
+        /// <summary>
+        /// Rewrites ZenlaZo.dll.config beside the tested library so that every endpoint and address
+        /// setting goes to 127.0.0.1:port, keeping its path.
+        /// </summary>
+        public static void PointLibraryAt(int port)
+        {
+            var path = typeof(ServiceManager).Assembly.Location + ".config";
+            var config = XDocument.Load(path);
+            foreach (var attribute in config.Descendants("endpoint").Attributes("address")
+                .Concat(config.Descendants("add").Attributes("value").Where(a => a.Value.StartsWith("http"))))
+                attribute.Value = Regex.Replace(attribute.Value, "^[a-z]+://[^/]+", "http://127.0.0.1:" + port);
+            config.Save(path);
+        }
         private readonly Process _process;
         public int Port { get; }
 

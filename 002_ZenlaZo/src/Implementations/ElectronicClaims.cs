@@ -3474,6 +3474,8 @@ namespace ZenlaZo.Implementations
                 settings = new System.Xml.XmlReaderSettings();
                 settings.ValidationType = System.Xml.ValidationType.DTD;
                 settings.DtdProcessing = System.Xml.DtdProcessing.Parse;
+                // The DTD named in the DOCTYPE is read from its path; Mono, unlike .NET Framework, has no default resolver.
+                settings.XmlResolver = new System.Xml.XmlUrlResolver();
 
                 settings.ValidationEventHandler += ValidationCallBack;
                 settings.IgnoreWhitespace = true;
@@ -3621,6 +3623,7 @@ namespace ZenlaZo.Implementations
                                     settings = new System.Xml.XmlReaderSettings();
                                     settings.ValidationType = System.Xml.ValidationType.DTD;
                                     settings.DtdProcessing = System.Xml.DtdProcessing.Parse;
+                                    settings.XmlResolver = new System.Xml.XmlUrlResolver();
 
                                     settings.ValidationEventHandler += ValidationESOACallBack;
                                     settings.IgnoreWhitespace = true;
@@ -3764,6 +3767,7 @@ namespace ZenlaZo.Implementations
                                     settings = new System.Xml.XmlReaderSettings();
                                     settings.ValidationType = System.Xml.ValidationType.DTD;
                                     settings.DtdProcessing = System.Xml.DtdProcessing.Parse;
+                                    settings.XmlResolver = new System.Xml.XmlUrlResolver();
 
                                     settings.ValidationEventHandler += ValidationESOACallBack;
                                     settings.IgnoreWhitespace = true;
@@ -3958,6 +3962,7 @@ namespace ZenlaZo.Implementations
                                             settings = new System.Xml.XmlReaderSettings();
                                             settings.ValidationType = System.Xml.ValidationType.DTD;
                                             settings.DtdProcessing = System.Xml.DtdProcessing.Parse;
+                                            settings.XmlResolver = new System.Xml.XmlUrlResolver();
 
                                             settings.ValidationEventHandler += ValidationCF5CallBack;
                                             settings.IgnoreWhitespace = true;
@@ -4136,6 +4141,7 @@ namespace ZenlaZo.Implementations
                                             settings = new System.Xml.XmlReaderSettings();
                                             settings.ValidationType = System.Xml.ValidationType.DTD;
                                             settings.DtdProcessing = System.Xml.DtdProcessing.Parse;
+                                            settings.XmlResolver = new System.Xml.XmlUrlResolver();
 
                                             settings.ValidationEventHandler += ValidationCF5CallBack;
                                             settings.IgnoreWhitespace = true;
@@ -4271,6 +4277,7 @@ namespace ZenlaZo.Implementations
                 settings = new System.Xml.XmlReaderSettings();
                 settings.ValidationType = System.Xml.ValidationType.DTD;
                 settings.DtdProcessing = System.Xml.DtdProcessing.Parse;
+                settings.XmlResolver = new System.Xml.XmlUrlResolver();
 
                 settings.ValidationEventHandler += ValidationEclaimsCallBack;
                 settings.IgnoreWhitespace = true;
