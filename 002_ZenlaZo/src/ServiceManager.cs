@@ -7,6 +7,13 @@ namespace ZenlaZo
 {
     public class ServiceManager
     {
+        /// <summary>An appSettings value of the library's own ZenlaZo.dll.config, or the default when it is missing or empty.</summary>
+        public static string Setting(string key, string defaultValue)
+        {
+            var value = ConfigurationManager.OpenExeConfiguration(System.Reflection.Assembly.GetExecutingAssembly().Location).AppSettings.Settings[key]?.Value;
+            return string.IsNullOrEmpty(value) ? defaultValue : value;
+        }
+
         public static T CreateServiceClient<T>(string configName)
         {
             string currentAssemblyLocation = System.Reflection.Assembly.GetExecutingAssembly().Location;

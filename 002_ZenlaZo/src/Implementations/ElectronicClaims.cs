@@ -33,7 +33,10 @@ namespace ZenlaZo.Implementations
         private bool _isUseCrypt;
         private bool _isDemo;
         private const string DEFAULT_TOKEN = "wecare@calravo";
-        public static readonly string _wadlUrl = "https://phicweb.philhealth.gov.ph/PHIC/application.wadl";
+        // PhilHealth's addresses, from the appSettings of ZenlaZo.dll.config (read at construction, like the SOAP endpoint).
+        private readonly string _baseUrl = ServiceManager.Setting("PhilHealthBaseUrl", "https://phicweb.philhealth.gov.ph/PHIC/");
+        private readonly string _testWadlUrl = ServiceManager.Setting("PhilHealthTestWadlUrl", "https://ecstest.philhealth.gov.ph/PHIC/application.wadl");
+        public readonly string _wadlUrl;
 
         private DateTime _tokenLastRetrieved; // Holds the last token fetch time
         private const int TOKEN_EXPIRATION_SECONDS = 19;
@@ -49,6 +52,7 @@ namespace ZenlaZo.Implementations
 
         public ElectronicClaims()
         {
+            _wadlUrl = _baseUrl + "application.wadl";
             _isDemo = false;
             _isUseCrypt = false;
             xmlCryptor.LoggingEnabled = false;
@@ -74,10 +78,10 @@ namespace ZenlaZo.Implementations
 
         public string WADLToken()
         {
-            string wadlUrl = "https://phicweb.philhealth.gov.ph/PHIC/application.wadl";
+            string wadlUrl = _wadlUrl;
             WADLInfo wadlInfo = WADLHelper.GetWADLInfo(wadlUrl);
 
-            string baseUrl = "https://phicweb.philhealth.gov.ph/PHIC/";
+            string baseUrl = _baseUrl;
 
             // Define the resource path
             string resourcePath = "Claims3.0";
@@ -149,7 +153,7 @@ namespace ZenlaZo.Implementations
                         _WADLtoken = WADLToken();
                     }
 
-                    string wadlUrl = "https://ecstest.philhealth.gov.ph/PHIC/application.wadl";
+                    string wadlUrl = _testWadlUrl;
                     WADLInfo wadlInfo = WADLHelper.GetWADLInfo(wadlUrl);
                     string baseUrl = wadlInfo.BaseUrl;
                     string resourcePath = "Claims3.0";
@@ -194,9 +198,9 @@ namespace ZenlaZo.Implementations
                     {
                         _WADLtoken = WADLToken();
                     }
-                    string wadlUrl = "https://phicweb.philhealth.gov.ph/PHIC/application.wadl";
+                    string wadlUrl = _wadlUrl;
                     WADLInfo wadlInfo = WADLHelper.GetWADLInfo(wadlUrl);
-                    string baseUrl = "https://phicweb.philhealth.gov.ph/PHIC/";
+                    string baseUrl = _baseUrl;
                     string resourcePath = "Claims3.0";
                     string methodPath = "getServerVersion";
                     string requestUrl = $"{baseUrl}{resourcePath}/{methodPath}";
@@ -261,7 +265,7 @@ namespace ZenlaZo.Implementations
                     }
 
                     // Define the WADL URL and fetch WADL information
-                    string wadlUrl = "https://ecstest.philhealth.gov.ph/PHIC/application.wadl";
+                    string wadlUrl = _testWadlUrl;
                     WADLInfo wadlInfo = WADLHelper.GetWADLInfo(wadlUrl);
 
                     // Define the service base URL from the WADL
@@ -325,10 +329,10 @@ namespace ZenlaZo.Implementations
                     }
 
                     // Define the WADL URL and fetch WADL information
-                    string wadlUrl = "https://phicweb.philhealth.gov.ph/PHIC/application.wadl";
+                    string wadlUrl = _wadlUrl;
                     WADLInfo wadlInfo = WADLHelper.GetWADLInfo(wadlUrl);
 
-                    string baseUrl = "https://phicweb.philhealth.gov.ph/PHIC/";
+                    string baseUrl = _baseUrl;
 
                     // Define the resource path
                     string resourcePath = "Claims3.0";
@@ -429,7 +433,7 @@ namespace ZenlaZo.Implementations
                     }
 
                     // Define the WADL URL and fetch WADL information
-                    string wadlUrl = "https://ecstest.philhealth.gov.ph/PHIC/application.wadl";
+                    string wadlUrl = _testWadlUrl;
                     WADLInfo wadlInfo = WADLHelper.GetWADLInfo(wadlUrl);
 
                     // Define the service base URL from the WADL
@@ -612,10 +616,10 @@ namespace ZenlaZo.Implementations
                     }
 
                     // Define the WADL URL and fetch WADL information
-                    string wadlUrl = "https://phicweb.philhealth.gov.ph/PHIC/application.wadl";
+                    string wadlUrl = _wadlUrl;
                     WADLInfo wadlInfo = WADLHelper.GetWADLInfo(wadlUrl);
 
-                    string baseUrl = "https://phicweb.philhealth.gov.ph/PHIC/";
+                    string baseUrl = _baseUrl;
 
                     // Define the resource path
                     string resourcePath = "Claims3.0";
@@ -814,7 +818,7 @@ namespace ZenlaZo.Implementations
                     }
 
                     // Define the WADL URL and fetch WADL information
-                    string wadlUrl = "https://ecstest.philhealth.gov.ph/PHIC/application.wadl";
+                    string wadlUrl = _testWadlUrl;
                     WADLInfo wadlInfo = WADLHelper.GetWADLInfo(wadlUrl);
 
                     // Define the service base URL from the WADL
@@ -917,10 +921,10 @@ namespace ZenlaZo.Implementations
                     }
 
                     // Define the WADL URL and fetch WADL information
-                    string wadlUrl = "https://phicweb.philhealth.gov.ph/PHIC/application.wadl";
+                    string wadlUrl = _wadlUrl;
                     WADLInfo wadlInfo = WADLHelper.GetWADLInfo(wadlUrl);
 
-                    string baseUrl = "https://phicweb.philhealth.gov.ph/PHIC/";
+                    string baseUrl = _baseUrl;
 
                     // Define the resource path
                     string resourcePath = "Claims3.0";
@@ -1039,7 +1043,7 @@ namespace ZenlaZo.Implementations
                     }
 
                     // Define the WADL URL and fetch WADL information
-                    string wadlUrl = "https://ecstest.philhealth.gov.ph/PHIC/application.wadl";
+                    string wadlUrl = _testWadlUrl;
                     WADLInfo wadlInfo = WADLHelper.GetWADLInfo(wadlUrl);
 
                     // Define the service base URL from the WADL
@@ -1151,10 +1155,10 @@ namespace ZenlaZo.Implementations
                     }
 
                     // Define the WADL URL and fetch WADL information
-                    string wadlUrl = "https://phicweb.philhealth.gov.ph/PHIC/application.wadl";
+                    string wadlUrl = _wadlUrl;
                     WADLInfo wadlInfo = WADLHelper.GetWADLInfo(wadlUrl);
 
-                    string baseUrl = "https://phicweb.philhealth.gov.ph/PHIC/";
+                    string baseUrl = _baseUrl;
 
                     // Define the resource path
                     string resourcePath = "Claims3.0";
@@ -1284,7 +1288,7 @@ namespace ZenlaZo.Implementations
                     }
 
                     // Define the WADL URL and fetch WADL information
-                    string wadlUrl = "https://ecstest.philhealth.gov.ph/PHIC/application.wadl";
+                    string wadlUrl = _testWadlUrl;
                     WADLInfo wadlInfo = WADLHelper.GetWADLInfo(wadlUrl);
 
                     // Define the service base URL from the WADL
@@ -1387,10 +1391,10 @@ namespace ZenlaZo.Implementations
                     }
 
                     // Define the WADL URL and fetch WADL information
-                    string wadlUrl = "https://phicweb.philhealth.gov.ph/PHIC/application.wadl";
+                    string wadlUrl = _wadlUrl;
                     WADLInfo wadlInfo = WADLHelper.GetWADLInfo(wadlUrl);
 
-                    string baseUrl = "https://phicweb.philhealth.gov.ph/PHIC/";
+                    string baseUrl = _baseUrl;
 
                     // Define the resource path
                     string resourcePath = "Claims3.0";
@@ -1506,7 +1510,7 @@ namespace ZenlaZo.Implementations
                     }
 
                     // Define the WADL URL and fetch WADL information
-                    string wadlUrl = "https://ecstest.philhealth.gov.ph/PHIC/application.wadl";
+                    string wadlUrl = _testWadlUrl;
                     WADLInfo wadlInfo = WADLHelper.GetWADLInfo(wadlUrl);
 
                     // Define the service base URL from the WADL
@@ -1623,10 +1627,10 @@ namespace ZenlaZo.Implementations
                     }
 
                     // Define the WADL URL and fetch WADL information
-                    string wadlUrl = "https://phicweb.philhealth.gov.ph/PHIC/application.wadl";
+                    string wadlUrl = _wadlUrl;
                     WADLInfo wadlInfo = WADLHelper.GetWADLInfo(wadlUrl);
 
-                    string baseUrl = "https://phicweb.philhealth.gov.ph/PHIC/";
+                    string baseUrl = _baseUrl;
 
                     // Define the resource path
                     string resourcePath = "Claims3.0";
@@ -1759,7 +1763,7 @@ namespace ZenlaZo.Implementations
                         _WADLtoken = WADLToken();
                     }
 
-                    string wadlUrl = "https://ecstest.philhealth.gov.ph/PHIC/application.wadl";
+                    string wadlUrl = _testWadlUrl;
                     var wadlInfo = WADLHelper.GetWADLInfo(wadlUrl);
                     string baseUrl = wadlInfo.BaseUrl;
                     string resourcePath = "Claims3.0";
@@ -1877,9 +1881,9 @@ namespace ZenlaZo.Implementations
                         _WADLtoken = WADLToken();
                     }
 
-                    string wadlUrl = "https://phicweb.philhealth.gov.ph/PHIC/application.wadl";
+                    string wadlUrl = _wadlUrl;
                     var wadlInfo = WADLHelper.GetWADLInfo(wadlUrl);
-                    string baseUrl = "https://phicweb.philhealth.gov.ph/PHIC/";
+                    string baseUrl = _baseUrl;
                     string resourcePath = "Claims3.0";
                     string methodPath = "uploadeClaims";
                     string requestUrl = $"{baseUrl}{resourcePath}/{methodPath}";
@@ -2026,7 +2030,7 @@ namespace ZenlaZo.Implementations
                     }
 
                     // Define the WADL URL and fetch WADL information
-                    string wadlUrl = "https://ecstest.philhealth.gov.ph/PHIC/application.wadl";
+                    string wadlUrl = _testWadlUrl;
                     WADLInfo wadlInfo = WADLHelper.GetWADLInfo(wadlUrl);
 
                     // Define the service base URL from the WADL
@@ -2122,10 +2126,10 @@ namespace ZenlaZo.Implementations
                     }
 
                     // Define the WADL URL and fetch WADL information
-                    string wadlUrl = "https://phicweb.philhealth.gov.ph/PHIC/application.wadl";
+                    string wadlUrl = _wadlUrl;
                     WADLInfo wadlInfo = WADLHelper.GetWADLInfo(wadlUrl);
 
-                    string baseUrl = "https://phicweb.philhealth.gov.ph/PHIC/";
+                    string baseUrl = _baseUrl;
 
                     // Define the resource path
                     string resourcePath = "Claims3.0";
@@ -2234,7 +2238,7 @@ namespace ZenlaZo.Implementations
                     }
 
                     // Define the WADL URL and fetch WADL information
-                    string wadlUrl = "https://ecstest.philhealth.gov.ph/PHIC/application.wadl";
+                    string wadlUrl = _testWadlUrl;
                     WADLInfo wadlInfo = WADLHelper.GetWADLInfo(wadlUrl);
 
                     // Define the service base URL from the WADL
@@ -2329,7 +2333,7 @@ namespace ZenlaZo.Implementations
                                                         {
                                                             Deficiency = p.pDeficiency,
                                                             Requirement = p.psRequirement?
-                                                            .Select(r => new Requirement())
+                                                            .Select(r => new Requirement { pRequirement = r.psRequirement })
                                                             .ToArray()
                                                         })
                                                         .ToArray()
@@ -2337,11 +2341,12 @@ namespace ZenlaZo.Implementations
                                                     Denied = c.pDenied?.psReason == null ? null : new Denied
                                                     {
                                                         Reason = c.pDenied.psReason
-                                                        ?.Select(r => new Reason())
+                                                        ?.Select(r => new Reason { pReason = r.psReason })
                                                         .ToArray()
                                                     },
                                                     Payment = c.pPayment?.pPayee == null ? null : new Payment
                                                     {
+                                                        TotalClaimAmountPaid = c.pPayment.TotalClaimAmountPaid,
                                                         Payee = c.pPayment.pPayee
                                                         .Select(p => new Payee
                                                         {
@@ -2404,10 +2409,10 @@ namespace ZenlaZo.Implementations
                     }
 
                     // Define the WADL URL and fetch WADL information
-                    string wadlUrl = "https://phicweb.philhealth.gov.ph/PHIC/application.wadl";
+                    string wadlUrl = _wadlUrl;
                     WADLInfo wadlInfo = WADLHelper.GetWADLInfo(wadlUrl);
 
-                    string baseUrl = "https://phicweb.philhealth.gov.ph/PHIC/";
+                    string baseUrl = _baseUrl;
 
                     // Define the resource path
                     string resourcePath = "Claims3.0";
@@ -2498,7 +2503,7 @@ namespace ZenlaZo.Implementations
                                                         {
                                                             Deficiency = p.pDeficiency,
                                                             Requirement = p.psRequirement?
-                                                            .Select(r => new Requirement())
+                                                            .Select(r => new Requirement { pRequirement = r.psRequirement })
                                                             .ToArray()
                                                         })
                                                         .ToArray()
@@ -2506,11 +2511,12 @@ namespace ZenlaZo.Implementations
                                                     Denied = c.pDenied?.psReason == null ? null : new Denied
                                                     {
                                                         Reason = c.pDenied.psReason
-                                                        ?.Select(r => new Reason())
+                                                        ?.Select(r => new Reason { pReason = r.psReason })
                                                         .ToArray()
                                                     },
                                                     Payment = c.pPayment?.pPayee == null ? null : new Payment
                                                     {
+                                                        TotalClaimAmountPaid = c.pPayment.TotalClaimAmountPaid,
                                                         Payee = c.pPayment.pPayee
                                                         .Select(p => new Payee
                                                         {
@@ -2627,7 +2633,7 @@ namespace ZenlaZo.Implementations
                     }
 
                     // Define the WADL URL and fetch WADL information
-                    string wadlUrl = "https://ecstest.philhealth.gov.ph/PHIC/application.wadl";
+                    string wadlUrl = _testWadlUrl;
                     WADLInfo wadlInfo = WADLHelper.GetWADLInfo(wadlUrl);
 
                     // Define the service base URL from the WADL
@@ -2755,10 +2761,10 @@ namespace ZenlaZo.Implementations
                     }
 
                     // Define the WADL URL and fetch WADL information
-                    string wadlUrl = "https://phicweb.philhealth.gov.ph/PHIC/application.wadl";
+                    string wadlUrl = _wadlUrl;
                     WADLInfo wadlInfo = WADLHelper.GetWADLInfo(wadlUrl);
 
-                    string baseUrl = "https://phicweb.philhealth.gov.ph/PHIC/";
+                    string baseUrl = _baseUrl;
 
                     // Define the resource path
                     string resourcePath = "Claims3.0";
@@ -2904,7 +2910,7 @@ namespace ZenlaZo.Implementations
                     }
 
                     // Define the WADL URL and fetch WADL information
-                    string wadlUrl = "https://ecstest.philhealth.gov.ph/PHIC/application.wadl";
+                    string wadlUrl = _testWadlUrl;
                     WADLInfo wadlInfo = WADLHelper.GetWADLInfo(wadlUrl);
 
                     // Define the service base URL from the WADL
@@ -3034,10 +3040,10 @@ namespace ZenlaZo.Implementations
                     }
 
                     // Define the WADL URL and fetch WADL information
-                    string wadlUrl = "https://phicweb.philhealth.gov.ph/PHIC/application.wadl";
+                    string wadlUrl = _wadlUrl;
                     WADLInfo wadlInfo = WADLHelper.GetWADLInfo(wadlUrl);
 
-                    string baseUrl = "https://phicweb.philhealth.gov.ph/PHIC/";
+                    string baseUrl = _baseUrl;
 
                     // Define the resource path
                     string resourcePath = "Claims3.0";
@@ -3241,7 +3247,7 @@ namespace ZenlaZo.Implementations
                     }
 
                     // Define the WADL URL and fetch WADL information
-                    string wadlUrl = "https://ecstest.philhealth.gov.ph/PHIC/application.wadl";
+                    string wadlUrl = _testWadlUrl;
                     WADLInfo wadlInfo = WADLHelper.GetWADLInfo(wadlUrl);
 
                     // Define the service base URL from the WADL
@@ -3343,10 +3349,10 @@ namespace ZenlaZo.Implementations
                     }
 
                     // Define the WADL URL and fetch WADL information
-                    string wadlUrl = "https://phicweb.philhealth.gov.ph/PHIC/application.wadl";
+                    string wadlUrl = _wadlUrl;
                     WADLInfo wadlInfo = WADLHelper.GetWADLInfo(wadlUrl);
 
-                    string baseUrl = "https://phicweb.philhealth.gov.ph/PHIC/";
+                    string baseUrl = _baseUrl;
 
                     // Define the resource path
                     string resourcePath = "Claims3.0";
@@ -3548,7 +3554,7 @@ namespace ZenlaZo.Implementations
                 }
 
                 // Define the WADL URL and fetch WADL information
-                string wadlUrl = "https://ecstest.philhealth.gov.ph/PHIC/application.wadl";
+                string wadlUrl = _testWadlUrl;
                 WADLInfo wadlInfo = WADLHelper.GetWADLInfo(wadlUrl);
 
                 // Define the service base URL from the WADL
@@ -3694,10 +3700,10 @@ namespace ZenlaZo.Implementations
                 }
 
                 // Define the WADL URL and fetch WADL information
-                string wadlUrl = "https://phicweb.philhealth.gov.ph/PHIC/application.wadl";
+                string wadlUrl = _wadlUrl;
                 WADLInfo wadlInfo = WADLHelper.GetWADLInfo(wadlUrl);
 
-                string baseUrl = "https://phicweb.philhealth.gov.ph/PHIC/";
+                string baseUrl = _baseUrl;
 
                 // Define the resource path
                 string resourcePath = "Claims3.0";
@@ -3857,7 +3863,7 @@ namespace ZenlaZo.Implementations
                 }
 
                 // Define the WADL URL and fetch WADL information
-                string wadlUrl = "https://ecstest.philhealth.gov.ph/PHIC/application.wadl";
+                string wadlUrl = _testWadlUrl;
                 WADLInfo wadlInfo = WADLHelper.GetWADLInfo(wadlUrl);
 
                 // Define the service base URL from the WADL
@@ -4037,10 +4043,10 @@ namespace ZenlaZo.Implementations
                 }
 
                 // Define the WADL URL and fetch WADL information
-                string wadlUrl = "https://phicweb.philhealth.gov.ph/PHIC/application.wadl";
+                string wadlUrl = _wadlUrl;
                 WADLInfo wadlInfo = WADLHelper.GetWADLInfo(wadlUrl);
 
-                string baseUrl = "https://phicweb.philhealth.gov.ph/PHIC/";
+                string baseUrl = _baseUrl;
 
                 // Define the resource path
                 string resourcePath = "Claims3.0";

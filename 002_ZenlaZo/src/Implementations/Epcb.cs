@@ -403,6 +403,271 @@ namespace ZenlaZo.Implementations
             }
         }
 
+        /// <summary>
+        /// Asks the eClaims SOAP service (PhilhealthServiceBinding) for its date and time, as
+        /// IElectronicClaims' GetServerDateTime does; Epcb's own ePCB service has no such operation.
+        /// </summary>
+        /// <returns>The server's date and time as the service sends it; no decryption.</returns>
+        public string GetServerDateTime()
+        {
+            if (_token != DEFAULT_TOKEN) throw new InvalidTokenException(string.Format("Invalid token {0}",_token));
+            try
+            {
+                string dateTime;
+                if (_isDemo)
+                {
+                    dateTime = File.ReadAllText(@"C:\eClaimsWebService\Stub\GetServerDateTime.xml").Trim();
+                }
+                else
+                {
+                    var serviceClient = ServiceManager.CreateServiceClient<PhicSoapService.PhilhealthService>("PhilhealthServiceBinding");
+                    dateTime = serviceClient.GetServerDateTimeAsync(new PhicSoapService.GetServerDateTimeRequest()).Result.Result;
+                }
+
+                Logger.Instance.Information("GetServerDateTime", LoggerAction.RESPONSE.ToString(), dateTime);
+                return dateTime;
+            }
+            catch (Exception ex)
+            {
+                throw ex.InnerException?.InnerException ?? ex.InnerException ?? ex;
+            }
+        }
+
+        /// <summary>
+        /// Checks if the Authorized Treatment Code (ATC) given for a PIN is valid on the admission date. The ePCB operation takes no hospital code, so pHospitalCode is not sent.
+        /// </summary>
+        /// <param name="pUserName">The assigned eClaims web service user name.</param>
+        /// <param name="pPassword">Password assigned for the Hospital eClaims user name.</param>
+        /// <param name="pPin">The patient PIN.</param>
+        /// <param name="pAtc">Authorized Treatment Code</param>
+        /// <param name="pAdmissionDate">Member admission date in yyyy-MM-dd format, sent as the effectivity date</param>
+        /// <param name="pHospitalCode">Accreditation Number or Hospital Code; not sent</param>
+        public string IsAtcValid(string pUserName, string pPassword, string pPin, string pAtc, string pAdmissionDate, string pHospitalCode)
+        {
+            if (_token != DEFAULT_TOKEN) throw new InvalidTokenException(string.Format("Invalid token {0}",_token));
+            try
+            {
+                string xml;
+                if (_isDemo)
+                {
+                    string data = File.ReadAllText(@"C:\eClaimsWebService\Stub\IsAtcValid.xml");
+                    xml = _isUseCrypt ? xmlCryptor.EncryptXmlPayload(data, _cryptPassPhrase) : data;
+                }
+                else
+                {
+                    var request = new PhicEPCBService.isATCValidRequest()
+                    {
+                        pUserName = pUserName,
+                        pUserPassword = pPassword,
+                        pMemberPin = pPin,
+                        pATC = pAtc,
+                        pEffectivityDate = pAdmissionDate
+                    };
+                    xml = _serviceClient.isATCValidAsync(request).Result.@return;
+                }
+
+                Logger.Instance.Information("IsAtcValid", LoggerAction.RESPONSE.ToString(), xml);
+                return xml;
+            }
+            catch (Exception ex)
+            {
+                throw ex.InnerException?.InnerException ?? ex.InnerException ?? ex;
+            }
+        }
+
+        /// <summary>
+        /// Extracts the CSV of a report uploaded with SubmitReport.
+        /// </summary>
+        /// <param name="pUserName">The assigned eClaims web service user name.</param>
+        /// <param name="pPassword">Password assigned for the Hospital eClaims user name.</param>
+        /// <param name="pHospitalCode">Hospital Code as defined by PHIC.</param>
+        /// <param name="pTransmittalId">Transmittal id the report was submitted under</param>
+        public string ExtractUploadedReport(string pUserName, string pPassword, string pHospitalCode, string pTransmittalId)
+        {
+            if (_token != DEFAULT_TOKEN) throw new InvalidTokenException(string.Format("Invalid token {0}",_token));
+            try
+            {
+                string xml;
+                if (_isDemo)
+                {
+                    string data = File.ReadAllText(@"C:\eClaimsWebService\Stub\ExtractUploadedReport.xml");
+                    xml = _isUseCrypt ? xmlCryptor.EncryptXmlPayload(data, _cryptPassPhrase) : data;
+                }
+                else
+                {
+                    var request = new PhicEPCBService.extractUploadedReportRequest()
+                    {
+                        pUserName = pUserName,
+                        pUserPassword = pPassword,
+                        pHospitalCode = pHospitalCode,
+                        pTransmittalID = pTransmittalId
+                    };
+                    xml = _serviceClient.extractUploadedReportAsync(request).Result.@return;
+                }
+
+                Logger.Instance.Information("ExtractUploadedReport", LoggerAction.RESPONSE.ToString(), xml);
+                return xml;
+            }
+            catch (Exception ex)
+            {
+                throw ex.InnerException?.InnerException ?? ex.InnerException ?? ex;
+            }
+        }
+
+        /// <summary>
+        /// Generates an SAP reference number for the hospital.
+        /// </summary>
+        /// <param name="pUserName">The assigned eClaims web service user name.</param>
+        /// <param name="pPassword">Password assigned for the Hospital eClaims user name.</param>
+        /// <param name="pHospitalCode">Hospital Code as defined by PHIC.</param>
+        public string GenerateSap(string pUserName, string pPassword, string pHospitalCode)
+        {
+            if (_token != DEFAULT_TOKEN) throw new InvalidTokenException(string.Format("Invalid token {0}",_token));
+            try
+            {
+                string xml;
+                if (_isDemo)
+                {
+                    string data = File.ReadAllText(@"C:\eClaimsWebService\Stub\GenerateSap.xml");
+                    xml = _isUseCrypt ? xmlCryptor.EncryptXmlPayload(data, _cryptPassPhrase) : data;
+                }
+                else
+                {
+                    var request = new PhicEPCBService.generateSAPRequest()
+                    {
+                        pUserName = pUserName,
+                        pUserPassword = pPassword,
+                        pHospitalCode = pHospitalCode
+                    };
+                    xml = _serviceClient.generateSAPAsync(request).Result.@return;
+                }
+
+                Logger.Instance.Information("GenerateSap", LoggerAction.RESPONSE.ToString(), xml);
+                return xml;
+            }
+            catch (Exception ex)
+            {
+                throw ex.InnerException?.InnerException ?? ex.InnerException ?? ex;
+            }
+        }
+
+        /// <summary>
+        /// Retrieves information about an SAP.
+        /// </summary>
+        /// <param name="pUserName">The assigned eClaims web service user name.</param>
+        /// <param name="pPassword">Password assigned for the Hospital eClaims user name.</param>
+        /// <param name="pHospitalCode">Hospital Code as defined by PHIC.</param>
+        /// <param name="pSapNo">SAP Reference Number</param>
+        public string GetSapInfo(string pUserName, string pPassword, string pHospitalCode, string pSapNo)
+        {
+            if (_token != DEFAULT_TOKEN) throw new InvalidTokenException(string.Format("Invalid token {0}",_token));
+            try
+            {
+                string xml;
+                if (_isDemo)
+                {
+                    string data = File.ReadAllText(@"C:\eClaimsWebService\Stub\GetSapInfo.xml");
+                    xml = _isUseCrypt ? xmlCryptor.EncryptXmlPayload(data, _cryptPassPhrase) : data;
+                }
+                else
+                {
+                    var request = new PhicEPCBService.getSAPInfoRequest()
+                    {
+                        pUserName = pUserName,
+                        pUserPassword = pPassword,
+                        pHospitalCode = pHospitalCode,
+                        pSAPNo = pSapNo
+                    };
+                    xml = _serviceClient.getSAPInfoAsync(request).Result.@return;
+                }
+
+                Logger.Instance.Information("GetSapInfo", LoggerAction.RESPONSE.ToString(), xml);
+                return xml;
+            }
+            catch (Exception ex)
+            {
+                throw ex.InnerException?.InnerException ?? ex.InnerException ?? ex;
+            }
+        }
+
+        /// <summary>
+        /// Gets the status of an SAP.
+        /// </summary>
+        /// <param name="pUserName">The assigned eClaims web service user name.</param>
+        /// <param name="pPassword">Password assigned for the Hospital eClaims user name.</param>
+        /// <param name="pHospitalCode">Hospital Code as defined by PHIC.</param>
+        /// <param name="pSapNo">SAP Reference Number</param>
+        public string GetSapStatus(string pUserName, string pPassword, string pHospitalCode, string pSapNo)
+        {
+            if (_token != DEFAULT_TOKEN) throw new InvalidTokenException(string.Format("Invalid token {0}",_token));
+            try
+            {
+                string xml;
+                if (_isDemo)
+                {
+                    string data = File.ReadAllText(@"C:\eClaimsWebService\Stub\GetSapStatus.xml");
+                    xml = _isUseCrypt ? xmlCryptor.EncryptXmlPayload(data, _cryptPassPhrase) : data;
+                }
+                else
+                {
+                    var request = new PhicEPCBService.getSAPStatusRequest()
+                    {
+                        pUserName = pUserName,
+                        pUserPassword = pPassword,
+                        pHospitalCode = pHospitalCode,
+                        pSAPNo = pSapNo
+                    };
+                    xml = _serviceClient.getSAPStatusAsync(request).Result.@return;
+                }
+
+                Logger.Instance.Information("GetSapStatus", LoggerAction.RESPONSE.ToString(), xml);
+                return xml;
+            }
+            catch (Exception ex)
+            {
+                throw ex.InnerException?.InnerException ?? ex.InnerException ?? ex;
+            }
+        }
+
+        /// <summary>
+        /// Gets the SAP listing of the hospital.
+        /// </summary>
+        /// <param name="pUserName">The assigned eClaims web service user name.</param>
+        /// <param name="pPassword">Password assigned for the Hospital eClaims user name.</param>
+        /// <param name="pHospitalCode">Hospital Code as defined by PHIC.</param>
+        /// <param name="pSapNo">SAP Reference Number</param>
+        public string GetSapListing(string pUserName, string pPassword, string pHospitalCode, string pSapNo)
+        {
+            if (_token != DEFAULT_TOKEN) throw new InvalidTokenException(string.Format("Invalid token {0}",_token));
+            try
+            {
+                string xml;
+                if (_isDemo)
+                {
+                    string data = File.ReadAllText(@"C:\eClaimsWebService\Stub\GetSapListing.xml");
+                    xml = _isUseCrypt ? xmlCryptor.EncryptXmlPayload(data, _cryptPassPhrase) : data;
+                }
+                else
+                {
+                    var request = new PhicEPCBService.getSAPListingRequest()
+                    {
+                        pUserName = pUserName,
+                        pUserPassword = pPassword,
+                        pHospitalCode = pHospitalCode,
+                        pSAPNo = pSapNo
+                    };
+                    xml = _serviceClient.getSAPListingAsync(request).Result.@return;
+                }
+
+                Logger.Instance.Information("GetSapListing", LoggerAction.RESPONSE.ToString(), xml);
+                return xml;
+            }
+            catch (Exception ex)
+            {
+                throw ex.InnerException?.InnerException ?? ex.InnerException ?? ex;
+            }
+        }
+
         #endregion
     }
 

@@ -1,0 +1,102 @@
+// STAND-IN: the eClaims SOAP service (PhilhealthService, SOAP 1.1, RPC style) of the PhilHealth
+// stand-in, for the operations the library calls over SOAP (SearchHospital, CheckSinglePeriod)
+// and the plain service checks (GetServerDateTime, GetServerVersion, GetDbServerDateTime,
+// CheckWS). Request fields are read by local name; the reply wraps <Result> in <OpResponse>.
+using System;
+using System.Linq;
+using System.Net;
+using System.Security;
+using System.Xml.Linq;
+using ZenlaZo.Helper;
+using static PhilHealthStandIn.Program;
+
+namespace PhilHealthStandIn
+{
+    public static class EClaimsSoap
+    {
+        private const string Soap = "http://schemas.xmlsoap.org/soap/envelope/";
+        private const int SinglePeriodDays = 90;
+
+        public static void Handle(HttpListenerContext context, string body)
+        {
+            XElement operation;
+            try
+            {
+                operation = XElement.Parse(body).Elements().First(e => e.Name.LocalName == "Body").Elements().First();
+            }
+            catch (Exception e)
+            {
+                Fault(context, "Client", "Not a SOAP request: " + e.Message);
+                return;
+            }
+            string Field(string name) => operation.Elements().FirstOrDefault(e => e.Name.LocalName == name)?.Value ?? "";
+
+            var op = operation.Name.LocalName;
+            string result;
+            switch (op)
+            {
+                case "GetServerDateTime":
+                case "GetDbServerDateTime":
+                    result = DateTime.Now.ToString("MM-dd-yyyy hh:mm:ss tt");
+                    break;
+                case "GetServerVersion":
+                    result = (string)Data.Element("server").Attribute("version");
+                    break;
+                case "CheckWS":
+                    result = Field("X");
+                    break;
+                case "SearchHospital":
+                case "CheckSinglePeriod":
+                    var hospital = Accreditation("softwareCertificateId", Field("pUserName"));
+                    if (hospital == null || (string)hospital.Attribute("password") != Field("pUserPassword") || (string)hospital.Attribute("hospitalCode") != Field("pHospitalCode"))
+                    {
+                        Fault(context, "Client", "Invalid user name, password or hospital code.");
+                        return;
+                    }
+                    if (op == "CheckSinglePeriod")
+                    {
+                        result = CheckSinglePeriod(Field("pPIN"), Field("pPatientLastName"), Field("pPatientFirstName"), Field("pAdmissionDate"));
+                        break;
+                    }
+                    var hospitals = new XElement("eHospitals", Section("hospitals")
+                        .Where(h => ((string)h.Attribute("pHospitalName")).IndexOf(Field("pHospitalName").Trim(), StringComparison.OrdinalIgnoreCase) >= 0)).ToString();
+                    result = (string)hospital.Attribute("encryptSoap") == "true"
+                        ? new PhilHealthEClaimsEncryptor().EncryptXmlPayload(hospitals, (string)hospital.Attribute("cipherKey"))
+                        : hospitals;
+                    break;
+                default:
+                    Fault(context, "Client", "The stand-in does not serve " + op + ".");
+                    return;
+            }
+            Send(context, 200, "text/xml; charset=utf-8",
+                Envelope("<ns1:" + op + "Response xmlns:ns1=\"http://philhealth.gov.ph\"><Result xsi:type=\"xsd:string\">" + SecurityElement.Escape(result) + "</Result></ns1:" + op + "Response>"));
+        }
+
+        /// <summary>Whether a held claim of the same patient was admitted within the single period before or after the date.</summary>
+        private static string CheckSinglePeriod(string pin, string lastName, string firstName, string admissionDate)
+        {
+            var admitted = ParseDate(admissionDate);
+            if (admitted == null) return new XElement("SINGLEPERIOD", new XAttribute("pResult", "ERROR"), new XAttribute("pRemarks", "Invalid admission date: " + admissionDate)).ToString();
+            var earlier = Data.Element("claims").Elements().FirstOrDefault(c =>
+                (pin == "" || (string)c.Attribute("pPin") == pin) &&
+                Same((string)c.Attribute("pPatientLastName"), lastName) && Same((string)c.Attribute("pPatientFirstName"), firstName) &&
+                ParseDate((string)c.Attribute("pAdmissionDate")) is DateTime other && Math.Abs((other - admitted.Value).TotalDays) <= SinglePeriodDays);
+            return earlier == null
+                ? new XElement("SINGLEPERIOD", new XAttribute("pResult", "NO")).ToString()
+                : new XElement("SINGLEPERIOD", new XAttribute("pResult", "YES"), new XAttribute("pClaimSeriesLhio", (string)earlier.Attribute("pClaimSeriesLhio")),
+                    new XAttribute("pAdmissionDate", (string)earlier.Attribute("pAdmissionDate"))).ToString();
+        }
+
+        private static string Envelope(string content)
+        {
+            return "<?xml version=\"1.0\" encoding=\"utf-8\"?><soap:Envelope xmlns:soap=\"" + Soap + "\" xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" " +
+                "xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\"><soap:Body soap:encodingStyle=\"http://schemas.xmlsoap.org/soap/encoding/\">" + content + "</soap:Body></soap:Envelope>";
+        }
+
+        private static void Fault(HttpListenerContext context, string code, string message)
+        {
+            Send(context, 500, "text/xml; charset=utf-8",
+                Envelope("<soap:Fault><faultcode>soap:" + code + "</faultcode><faultstring>" + SecurityElement.Escape(message) + "</faultstring></soap:Fault>"));
+        }
+    }
+}
