@@ -1,10 +1,11 @@
 // Stand-in for SQL Server, for running and testing the console program where no SQL Server runs.
-// Usage: dotnet SqlServerStandIn.dll <port> [sqlite-file] [schema-script]
-// It listens on 127.0.0.1:<port> and speaks TDS to SqlClient; each connection's T-SQL runs on one
+// Usage: dotnet SqlServerStandIn.dll <port> [sqlite-file] [script.sql ...]
+// It listens on 127.0.0.1:<port> and speaks TDS to SqlClient; every connection's T-SQL runs on one
 // SQLite database (the file, or one in memory when none is given). A database with no tables first
-// gets the schema script, by default 001_CalraVoClaimStatusSynchronizeCon/MEDICARE.sql found above
-// this program's folder (or MEDICARE.sql in the current folder).
+// gets the schema 001_CalraVoClaimStatusSynchronizeCon/MEDICARE.sql, found above this program's
+// folder (or MEDICARE.sql in the current folder); then the scripts given run, to load rows.
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
@@ -19,21 +20,33 @@ namespace SqlServerStandIn
             int port;
             if (args.Length < 1 || !int.TryParse(args[0], out port))
             {
-                Console.Error.WriteLine("usage: SqlServerStandIn <port> [sqlite-file] [schema-script]");
+                Console.Error.WriteLine("usage: SqlServerStandIn <port> [sqlite-file] [script.sql ...]");
                 return 2;
             }
+            StopWithParent();
             string file = args.Length > 1 ? args[1] : ":memory:";
             var runner = new TSqlRunner(file);
-            if (!runner.HasTables())
+            try
             {
-                string script = args.Length > 2 ? args[2] : FindSchema();
-                if (script == null)
+                if (!runner.HasTables())
                 {
-                    Console.Error.WriteLine("MEDICARE.sql not found; give the schema script as the third argument");
-                    return 2;
+                    string schema = FindSchema();
+                    if (schema == null)
+                    {
+                        Console.Error.WriteLine("MEDICARE.sql not found");
+                        return 2;
+                    }
+                    runner.CreateSchema(File.ReadAllText(schema));
                 }
-                runner.CreateSchema(File.ReadAllText(script));
-                Console.WriteLine("schema " + script);
+                for (int i = 2; i < args.Length; i++)
+                {
+                    runner.Run(File.ReadAllText(args[i]), new Dictionary<string, object>(), new List<StatementResult>());
+                }
+            }
+            catch (SqlServerError e)
+            {
+                Console.Error.WriteLine("error " + e.Number + ": " + e.Message);
+                return 1;
             }
 
             var listener = new TcpListener(IPAddress.Loopback, port);
@@ -44,6 +57,23 @@ namespace SqlServerStandIn
                 var client = listener.AcceptTcpClient();
                 new Thread(new TdsSession(client, runner).Run) { IsBackground = true }.Start();
             }
+        }
+
+        // When STANDIN_PARENT_PID names the process that started it (a test run), it ends with that process.
+        private static void StopWithParent()
+        {
+            int pid;
+            if (!int.TryParse(Environment.GetEnvironmentVariable("STANDIN_PARENT_PID"), out pid)) return;
+            new Thread(() =>
+            {
+                while (true)
+                {
+                    try { if (System.Diagnostics.Process.GetProcessById(pid).HasExited) break; }
+                    catch (ArgumentException) { break; }
+                    Thread.Sleep(1000);
+                }
+                Environment.Exit(0);
+            }) { IsBackground = true }.Start();
         }
 
         private static string FindSchema()

@@ -40,12 +40,13 @@ namespace SqlServerStandIn
 
         private readonly SqliteConnection _db;
         private SqlServerError _functionError;
+        private DateTime _now; // GETDATE() of the statement running: one value for all its rows
 
         public TSqlRunner(string file)
         {
             _db = new SqliteConnection("Data Source=" + file);
             _db.Open();
-            _db.CreateFunction("getdate", () => DateTime.Now.ToString(DateTimeFormat), false);
+            _db.CreateFunction("getdate", () => _now.ToString(DateTimeFormat), false);
             _db.CreateFunction<string, long, string>("left", (text, length) => text == null ? null : text.Substring(0, (int)Math.Min(length, text.Length)), true);
             // An error thrown inside a SQLite function reaches the caller as SQLite's text; it is kept
             // here to be answered with its own number.
@@ -103,11 +104,6 @@ namespace SqlServerStandIn
             catch (SqliteException e)
             {
                 throw _functionError ?? Translate(e.Message);
-            }
-            catch (InvalidOperationException e) when (e.Message.StartsWith("Must add values"))
-            {
-                var name = Regex.Match(e.Message, @"@\w+").Value;
-                throw new SqlServerError(137, "Must declare the scalar variable \"" + name + "\".");
             }
         }
 
@@ -265,9 +261,17 @@ namespace SqlServerStandIn
         {
             var command = _db.CreateCommand();
             command.CommandText = sql;
-            foreach (var p in parameters)
+            _now = DateTime.Now;
+            // Each @name in the code takes the parameter of that name; a name no parameter gives is
+            // an error, as in SQL Server.
+            int at = 0;
+            while ((at = Scan(sql, at, i => sql[i] == '@' && (i == 0 || !IsWordChar(sql[i - 1])))) >= 0)
             {
-                if (Regex.IsMatch(sql, Regex.Escape(p.Key) + @"\b", RegexOptions.IgnoreCase)) command.Parameters.AddWithValue(p.Key, p.Value ?? DBNull.Value);
+                string name = Regex.Match(sql.Substring(at), @"^@+\w*").Value;
+                object value;
+                if (!parameters.TryGetValue(name, out value)) throw new SqlServerError(137, "Must declare the scalar variable \"" + name + "\".");
+                if (!command.Parameters.Contains(name)) command.Parameters.AddWithValue(name, value ?? DBNull.Value);
+                at += name.Length;
             }
             return command;
         }

@@ -28,7 +28,6 @@ namespace ZenlaZo.Tests
         {
             var standIn = new StandIn("PhilHealthStandIn");
             PointLibraryAt(standIn.Port);
-            AppDomain.CurrentDomain.ProcessExit += (s, e) => standIn.Dispose();
             return standIn;
         });
 
@@ -61,6 +60,7 @@ namespace ZenlaZo.Tests
                 RedirectStandardOutput = true,
                 RedirectStandardError = true,
             };
+            info.EnvironmentVariables["STANDIN_PARENT_PID"] = Process.GetCurrentProcess().Id.ToString();
             _process = Process.Start(info);
             _process.OutputDataReceived += (s, e) => { };
             _process.ErrorDataReceived += (s, e) => { };
