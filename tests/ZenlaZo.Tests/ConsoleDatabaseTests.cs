@@ -27,9 +27,11 @@ namespace ZenlaZo.Tests
         private static readonly Type Program = Type.GetType("CalraVo.ClaimStatus.Synchronize.Console.Program, CalraVo.ClaimStatus.Synchronize.Console", true);
         private static readonly string Today = DateTime.Today.ToString("MM-dd-yyyy", CultureInfo.InvariantCulture);
         private readonly string _connection;
+        private readonly int _port;
 
         public ConsoleDatabaseTests(SqlServerStandInFixture fixture)
         {
+            _port = fixture.Server.Port;
             _connection = "Data Source=127.0.0.1," + fixture.Server.Port + ";Initial Catalog=MEDICARE;User Id=sa;Password=pw";
             foreach (var table in new[] { "Claims", "ClaimStatus", "ClaimStatus_Process", "ClaimStatus_Return", "ClaimStatus_Denied", "ClaimStatus_Payment" })
                 Sql("DELETE FROM MEDICARE..tbMedElectronic" + table);
@@ -137,6 +139,78 @@ namespace ZenlaZo.Tests
             Assert.Equal(new[] { "Unsigned CF2/Signed CF2", "Unsigned CF2/Valid ID", "Missing SOA/" }, Column("SELECT Deficiency, Requirement FROM MEDICARE..tbMedElectronicClaimStatus_Return"));
             Assert.Equal(new[] { "Not covered" }, Column("SELECT Reason FROM MEDICARE..tbMedElectronicClaimStatus_Denied"));
             Assert.Equal(new[] { "V1/9000.00", "V1/9000.00" }, Column("SELECT VoucherNo, TotalClaimAmountPaid FROM MEDICARE..tbMedElectronicClaimStatus_Payment"));
+        }
+
+        [Fact]
+        public void ConsoleCountExportUploadsAndStamps_ButNotWhenTheUploadIsRefused()
+        {
+            Sql("INSERT INTO MEDICARE..tbMedEClaimsSettings (HospitalCode) VALUES ('012345')");
+            var storage = "http://127.0.0.1:" + StandIn.PhilHealth.Port + "/PHIC/storage/upload";
+
+            Assert.DoesNotContain("Initializing completed...", RunConsole("012345", storage, "calravo", "wrong"));
+            Assert.Equal(DBNull.Value, Sql("SELECT LastClaimCountUploadDate FROM MEDICARE..tbMedEClaimsSettings")[0][0]);
+
+            Assert.Contains("Initializing completed...", RunConsole("012345", storage, "calravo", "storage-pw"));
+            Assert.Equal(DateTime.Today, Convert.ToDateTime(Sql("SELECT LastClaimCountUploadDate FROM MEDICARE..tbMedEClaimsSettings")[0][0]).Date);
+        }
+
+        [Fact]
+        public void ConsoleSyncReadsTheClaims_AndTheTokenGuardRefusesEachCall()
+        {
+            RunConsole("12345", "CalraVo-Cipher-2024", "tester");
+
+            Assert.Empty(Sql("SELECT ClaimSeriesLhio FROM MEDICARE..tbMedElectronicClaimStatus"));
+        }
+
+        [Fact]
+        public void ClaimStatusFromTheLibraryIsStoredByProgramsSaveMethods()
+        {
+            _ = StandIn.PhilHealth;
+            var claims = new ZenlaZo.Implementations.ElectronicClaims();
+            claims.GetToken("H93012345", "SC-CALRAVO-0001");
+            claims.XmlCryptSetting(StandIn.LibraryToken, "CalraVo-Cipher-2024", true);
+            var response = claims.GetClaimStatus("SC-CALRAVO-0001", "", "012345", "240116000000102,240117000000103,240118000000104");
+
+            foreach (var claim in response.Claim)
+            {
+                Assert.Equal(1, Call("SaveClaimStatus", claim.ClaimSeriesLhio, claim.Status, response.AsOf, response.AsOfTime, claim.ClaimDateReceived, claim.ClaimDateRefile));
+                Call("SaveReturn", claim.ClaimSeriesLhio, claim.Return);
+                Call("SaveDenied", claim.ClaimSeriesLhio, claim.Denied);
+                Call("SavePayment", claim.ClaimSeriesLhio, claim.Payment);
+            }
+
+            Assert.Equal(new[] { "240116000000102/RETURN", "240117000000103/DENIED", "240118000000104/WITH CHEQUE" }, Column("SELECT ClaimSeriesLhio, Status FROM MEDICARE..tbMedElectronicClaimStatus ORDER BY ClaimSeriesLhio"));
+            Assert.Contains("240116000000102/Incomplete CF2/Discharge diagnosis", Column("SELECT ClaimSeriesLhio, Deficiency, Requirement FROM MEDICARE..tbMedElectronicClaimStatus_Return"));
+            Assert.Contains("240117000000103/Filed beyond 60 days after discharge", Column("SELECT ClaimSeriesLhio, Reason FROM MEDICARE..tbMedElectronicClaimStatus_Denied"));
+            Assert.All(Column("SELECT TotalClaimAmountPaid FROM MEDICARE..tbMedElectronicClaimStatus_Payment"), total => Assert.Equal("15000.00", total));
+        }
+
+        /// <summary>
+        /// Runs the console program under Mono, its registry key pointing at the SQL Server stand-in;
+        /// it must end normally (an unreadable database ends it with an unhandled exception).
+        /// </summary>
+        private string RunConsole(params string[] args)
+        {
+            var home = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "console-" + Guid.NewGuid().ToString("N"))).FullName;
+            var key = Directory.CreateDirectory(Path.Combine(home, ".mono/registry/CurrentUser/software/vb and vba program settings/calravo current user/connection")).FullName;
+            File.WriteAllText(Path.Combine(key, "values.xml"), "<values><value name=\"Server\" type=\"string\">127.0.0.1," + _port +
+                "</value><value name=\"User\" type=\"string\">sa</value><value name=\"Password\" type=\"string\">pw</value></values>");
+            var info = new System.Diagnostics.ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CalraVo.ClaimStatus.Synchronize.Console.exe") + "\" " + string.Join(" ", args))
+            {
+                WorkingDirectory = home,
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+            };
+            info.EnvironmentVariables["HOME"] = home;
+            info.EnvironmentVariables["MONO_IOMAP"] = "all";
+            using (var process = System.Diagnostics.Process.Start(info))
+            {
+                var output = process.StandardOutput.ReadToEnd();
+                process.WaitForExit();
+                Directory.Delete(home, true);
+                Assert.Equal(0, process.ExitCode);
+                return output;
+            }
         }
 
         private int SaveStatus(string series, string status, string asOf) => (int)Call("SaveClaimStatus", series, status, asOf, "10:00:00 AM", "01-05-2024", "");
