@@ -5,7 +5,6 @@
 using System;
 using System.Linq;
 using System.Net;
-using System.Security;
 using System.Xml.Linq;
 using ZenlaZo.Helper;
 using static PhilHealthStandIn.Program;
@@ -14,7 +13,7 @@ namespace PhilHealthStandIn
 {
     public static class EClaimsSoap
     {
-        private const string Soap = "http://schemas.xmlsoap.org/soap/envelope/";
+        private static readonly XNamespace Namespace = "http://philhealth.gov.ph";
         private const int SinglePeriodDays = 90;
 
         public static void Handle(HttpListenerContext context, string body)
@@ -68,8 +67,7 @@ namespace PhilHealthStandIn
                     Fault(context, "Client", "The stand-in does not serve " + op + ".");
                     return;
             }
-            Send(context, 200, "text/xml; charset=utf-8",
-                Envelope("<ns1:" + op + "Response xmlns:ns1=\"http://philhealth.gov.ph\"><Result xsi:type=\"xsd:string\">" + SecurityElement.Escape(result) + "</Result></ns1:" + op + "Response>"));
+            SendSoap(context, 200, new XElement(Namespace + (op + "Response"), new XElement("Result", result)));
         }
 
         /// <summary>Whether a held claim of the same patient was admitted within the single period before or after the date.</summary>
@@ -87,16 +85,9 @@ namespace PhilHealthStandIn
                     new XAttribute("pAdmissionDate", (string)earlier.Attribute("pAdmissionDate"))).ToString();
         }
 
-        private static string Envelope(string content)
-        {
-            return "<?xml version=\"1.0\" encoding=\"utf-8\"?><soap:Envelope xmlns:soap=\"" + Soap + "\" xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" " +
-                "xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\"><soap:Body soap:encodingStyle=\"http://schemas.xmlsoap.org/soap/encoding/\">" + content + "</soap:Body></soap:Envelope>";
-        }
-
         private static void Fault(HttpListenerContext context, string code, string message)
         {
-            Send(context, 500, "text/xml; charset=utf-8",
-                Envelope("<soap:Fault><faultcode>soap:" + code + "</faultcode><faultstring>" + SecurityElement.Escape(message) + "</faultstring></soap:Fault>"));
+            SendSoap(context, 500, new XElement(SoapEnvelope + "Fault", new XElement("faultcode", "soap:" + code), new XElement("faultstring", message)));
         }
     }
 }

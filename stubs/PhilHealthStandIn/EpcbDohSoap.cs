@@ -15,7 +15,7 @@ namespace PhilHealthStandIn
 {
     public static class EpcbDohSoap
     {
-        private static readonly XNamespace Soap = "http://schemas.xmlsoap.org/soap/envelope/";
+        private static readonly XNamespace Soap = Program.SoapEnvelope;
         private static readonly XNamespace Epcb = "http://philhealth.gov.ph/";
         private static readonly XNamespace Doh = "urn:nehehrsv";
         private static readonly XElement Data = XElement.Load(Environment.GetEnvironmentVariable("EPCB_STANDIN_DATA")
@@ -24,12 +24,9 @@ namespace PhilHealthStandIn
         private static readonly List<XElement> Saps = new List<XElement>();
         private static readonly object Lock = new object();
 
-        /// <summary>Answers a SOAP call to /soap/epcb or /soap/doh; false for other paths.</summary>
-        public static bool TryHandle(HttpListenerContext context, string body)
+        /// <summary>Answers a SOAP call to /soap/epcb, or to /soap/doh when isDoh.</summary>
+        public static void Handle(HttpListenerContext context, string body, bool isDoh)
         {
-            var path = context.Request.Url.AbsolutePath;
-            var isDoh = path.StartsWith("/soap/doh");
-            if (!isDoh && !path.StartsWith("/soap/epcb")) return false;
             XElement reply;
             var status = 200;
             try
@@ -46,9 +43,7 @@ namespace PhilHealthStandIn
                     e is JsonFault ? new XElement("detail", new XElement(Epcb + "JSONException", new XElement("message", e.Message))) : null);
                 status = 500;
             }
-            var envelope = new XElement(Soap + "Envelope", new XAttribute(XNamespace.Xmlns + "soap", Soap.NamespaceName), new XElement(Soap + "Body", reply));
-            Program.Send(context, status, "text/xml; charset=utf-8", envelope.ToString(SaveOptions.DisableFormatting));
-            return true;
+            Program.SendSoap(context, status, reply);
         }
 
         /// <summary>DOH: authenticationTest answers Online for a service user and password held; others are refused.</summary>

@@ -63,10 +63,7 @@ namespace PhilHealthStandIn
             try
             {
                 if (path.StartsWith("/soap/epcb") || path.StartsWith("/soap/doh"))
-                {
-                    if (!EpcbDohSoap.TryHandle(context, ReadText(context.Request)))
-                        Send(context, 404, "text/plain", "No such SOAP service");
-                }
+                    EpcbDohSoap.Handle(context, ReadText(context.Request), path.StartsWith("/soap/doh"));
                 else if (path.StartsWith("/soap/eclaims"))
                     EClaimsSoap.Handle(context, ReadText(context.Request));
                 else if (path.EndsWith("/application.wadl"))
@@ -102,6 +99,15 @@ namespace PhilHealthStandIn
             context.Response.OutputStream.Write(body, 0, body.Length);
             context.Response.Close();
         }
+
+        /// <summary>Sends a SOAP 1.1 envelope whose body holds the content (a reply element or a soap:Fault).</summary>
+        public static void SendSoap(HttpListenerContext context, int status, XElement content)
+        {
+            var envelope = new XElement(SoapEnvelope + "Envelope", new XAttribute(XNamespace.Xmlns + "soap", SoapEnvelope.NamespaceName), new XElement(SoapEnvelope + "Body", content));
+            Send(context, status, "text/xml; charset=utf-8", envelope.ToString(SaveOptions.DisableFormatting));
+        }
+
+        public static readonly XNamespace SoapEnvelope = "http://schemas.xmlsoap.org/soap/envelope/";
 
         /// <summary>The accreditation entry of eclaims-data.xml whose attribute has the value, or null.</summary>
         public static XElement Accreditation(string attribute, string value)
