@@ -155,6 +155,12 @@ namespace ZenlaZo.Tests
         }
 
         [Fact]
+        public void ConsoleWithAnotherArgumentCountPrintsInvalidEntry()
+        {
+            Assert.StartsWith("INVALID ENTRY", RunConsole("a", "b"));
+        }
+
+        [Fact]
         public void ConsoleSyncReadsTheClaims_AndTheTokenGuardRefusesEachCall()
         {
             RunConsole("12345", "CalraVo-Cipher-2024", "tester");
@@ -199,12 +205,14 @@ namespace ZenlaZo.Tests
             {
                 WorkingDirectory = home,
                 UseShellExecute = false,
+                RedirectStandardInput = true,
                 RedirectStandardOutput = true,
             };
             info.EnvironmentVariables["HOME"] = home;
             info.EnvironmentVariables["MONO_IOMAP"] = "all";
             using (var process = System.Diagnostics.Process.Start(info))
             {
+                process.StandardInput.WriteLine(); // the key INVALID ENTRY waits for
                 var output = process.StandardOutput.ReadToEnd();
                 process.WaitForExit();
                 Directory.Delete(home, true);

@@ -16,25 +16,6 @@ namespace ZenlaZo.Tests
         public void Dispose() => Directory.Delete(_dir, true);
 
         [Fact]
-        public void Console_WithAnotherArgumentCount_PrintsInvalidEntry()
-        {
-            var info = new System.Diagnostics.ProcessStartInfo("mono", "CalraVo.ClaimStatus.Synchronize.Console.exe a b")
-            {
-                WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory,
-                UseShellExecute = false,
-                RedirectStandardInput = true,
-                RedirectStandardOutput = true,
-            };
-            using (var process = System.Diagnostics.Process.Start(info))
-            {
-                process.StandardInput.WriteLine();
-                var output = process.StandardOutput.ReadToEnd();
-                process.WaitForExit();
-                Assert.StartsWith("INVALID ENTRY", output);
-            }
-        }
-
-        [Fact]
         public void XmlCrypt_DecryptsWhatItEncrypted_AndRefusesAnotherPassphrase()
         {
             var crypt = new XmlCrypt();
