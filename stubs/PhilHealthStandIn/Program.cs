@@ -25,7 +25,7 @@ namespace PhilHealthStandIn
         public static void Main(string[] args)
         {
             var port = int.Parse(args[0]);
-            StopWithParent();
+            StandIns.ParentProcess.EndWithIt();
             Data = XElement.Load(Path.Combine(AppContext.BaseDirectory, "data", "eclaims-data.xml"));
             StorageRoot = args.Length > 1 ? args[1] : Path.Combine(Path.GetTempPath(), "PhilHealthStandIn-" + port);
             Directory.CreateDirectory(StorageRoot);
@@ -39,22 +39,6 @@ namespace PhilHealthStandIn
                 var context = listener.GetContext();
                 Task.Run(() => Handle(context));
             }
-        }
-
-        /// <summary>When STANDIN_PARENT_PID names the process that started it (a test run), ends with it.</summary>
-        public static void StopWithParent()
-        {
-            if (!int.TryParse(Environment.GetEnvironmentVariable("STANDIN_PARENT_PID"), out var pid)) return;
-            Task.Run(async () =>
-            {
-                while (true)
-                {
-                    try { if (System.Diagnostics.Process.GetProcessById(pid).HasExited) break; }
-                    catch (ArgumentException) { break; }
-                    await Task.Delay(1000);
-                }
-                Environment.Exit(0);
-            });
         }
 
         private static void Handle(HttpListenerContext context)

@@ -23,7 +23,7 @@ namespace SqlServerStandIn
                 Console.Error.WriteLine("usage: SqlServerStandIn <port> [sqlite-file] [script.sql ...]");
                 return 2;
             }
-            StopWithParent();
+            StandIns.ParentProcess.EndWithIt();
             string file = args.Length > 1 ? args[1] : ":memory:";
             var runner = new TSqlRunner(file);
             try
@@ -57,23 +57,6 @@ namespace SqlServerStandIn
                 var client = listener.AcceptTcpClient();
                 new Thread(new TdsSession(client, runner).Run) { IsBackground = true }.Start();
             }
-        }
-
-        // When STANDIN_PARENT_PID names the process that started it (a test run), it ends with that process.
-        private static void StopWithParent()
-        {
-            int pid;
-            if (!int.TryParse(Environment.GetEnvironmentVariable("STANDIN_PARENT_PID"), out pid)) return;
-            new Thread(() =>
-            {
-                while (true)
-                {
-                    try { if (System.Diagnostics.Process.GetProcessById(pid).HasExited) break; }
-                    catch (ArgumentException) { break; }
-                    Thread.Sleep(1000);
-                }
-                Environment.Exit(0);
-            }) { IsBackground = true }.Start();
         }
 
         private static string FindSchema()
