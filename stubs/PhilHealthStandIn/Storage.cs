@@ -1,6 +1,6 @@
 // STAND-IN: PhilHealth's secure storage and download points, for PdfStorage's multipart uploads,
 // ElectronicClaims.GetClientKey (client keys behind HTTP Basic authentication) and
-// DownLoadDbUpdates (files in data/updates). Users, PMCC numbers, description codes and keys
+// DownLoadDbUpdates (files in data/updates, behind the same authentication). Users, PMCC numbers, description codes and keys
 // come from data/eclaims-data.xml; stored files go under the storage folder given on the command line.
 using System;
 using System.Collections.Generic;
@@ -33,7 +33,9 @@ namespace PhilHealthStandIn
             else if (method == "GET" && path.EndsWith("/keys.xml"))
                 ClientKeys(context);
             else if (method == "GET" && path.Contains("/updates/"))
-                SendFile(context, Path.Combine(AppContext.BaseDirectory, "data", "updates", Path.GetFileName(path)));
+            {
+                if (BasicUser(context) != null) SendFile(context, Path.Combine(AppContext.BaseDirectory, "data", "updates", Path.GetFileName(path)));
+            }
             else
                 return false;
             return true;
@@ -101,7 +103,8 @@ namespace PhilHealthStandIn
                 Send(context, 404, "text/plain", "No such file.");
         }
 
-        private static void ClientKeys(HttpListenerContext context)
+        /// <summary>The storage user named by HTTP Basic authentication, or null after answering 401.</summary>
+        private static XElement BasicUser(HttpListenerContext context)
         {
             var header = context.Request.Headers["Authorization"] ?? "";
             var credentials = header.StartsWith("Basic ") ? Encoding.UTF8.GetString(Convert.FromBase64String(header.Substring(6))).Split(new[] { ':' }, 2) : new string[2];
@@ -110,8 +113,14 @@ namespace PhilHealthStandIn
             {
                 context.Response.AddHeader("WWW-Authenticate", "Basic realm=\"PhilHealth stand-in\"");
                 Send(context, 401, "text/plain", "Authentication required.");
-                return;
             }
+            return user;
+        }
+
+        private static void ClientKeys(HttpListenerContext context)
+        {
+            var user = BasicUser(context);
+            if (user == null) return;
             var pmccs = ((string)user.Attribute("pmcc")).Split(' ');
             var keys = new XElement("Keys", Data.Element("keys").Elements().Where(k => pmccs.Contains((string)k.Attribute("Pmcc"))));
             Send(context, 200, "application/xml", keys.ToString());

@@ -163,6 +163,10 @@ namespace ZenlaZo.Tests
                 Assert.Equal(File.ReadAllText(Path.Combine(stub, call.Key + ".xml")), crypt ? Open(call.Value()) : call.Value());
             Assert.Equal(File.ReadAllText(Path.Combine(stub, "GetServerDateTime.xml")).Trim(), epcb.GetServerDateTime());
             Assert.Equal("TRK-DEMO-0001", Eligible(epcb, "", "", "", "").TrackingNumber);
+            var claims = new ElectronicClaims();
+            claims.XmlCryptSetting(StandIn.LibraryToken, "", false);
+            claims.RunInDemoMode(true);
+            Assert.Equal(File.ReadAllText(Path.Combine(stub, "CheckSinglePeriod.xml")), claims.CheckSinglePeriod("", "", "", "", "", "", "", "", "", "", "", ""));
             Assert.Equal("Offline", doh.AuthenticationTest());
         }
 

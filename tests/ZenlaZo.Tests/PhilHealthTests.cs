@@ -73,6 +73,7 @@ namespace ZenlaZo.Tests
 
             Assert.Equal(DateTime.Now.ToString("MM-dd-yyyy"), status.AsOf);
             Assert.Equal(new[] { "IN PROCESS", "RETURN", "DENIED", "WITH CHEQUE" }, status.Claim.Select(c => c.Status));
+            Assert.Equal("N", status.Claim[0].IsAdjustment);
             Assert.Equal(new[] { "RECEIVED", "EVALUATION" }, status.Claim[0].Trail.Process.Select(p => p.ProcessStage));
             Assert.Equal("Incomplete CF2", status.Claim[1].Return.Defects[0].Deficiency);
             Assert.Equal(new[] { "Attending physician signature on CF2", "Discharge diagnosis" }, status.Claim[1].Return.Defects[0].Requirement.Select(r => r.pRequirement));
@@ -149,7 +150,10 @@ namespace ZenlaZo.Tests
             Assert.Equal("YES", yes.IsOk);
             Assert.StartsWith("TRK", yes.TrackingNumber);
             Assert.StartsWith("REF", yes.ReferenceNo);
-            Assert.Equal("NO", eligible("010987654321", "REYES", "MARIA", "09-01-2024").IsOk);
+            Assert.Equal(("45", "N", "YES", "YES", "EP", "EMPLOYED PRIVATE"), (yes.RemainingDays, yes.IsNhts, yes.With3Over6, yes.With9Over12, yes.Member.MemberCategoryId, yes.Member.MemberCategoryDescription));
+            var no = eligible("010987654321", "REYES", "MARIA", "09-01-2024");
+            Assert.Equal("NO", no.IsOk);
+            Assert.Equal(("PBEF", "No contributions covering the admission date 09-01-2024"), (no.Documents.Document[0].Code, no.Documents.Document[0].Name));
             Assert.Equal("Service responded with an error: No member found with the given name and birth date.",
                 Assert.Throws<Exception>(() => claims.GetMemberPin(SoftCert, "", Hospital, "NOBODY", "JUAN", "", "", "1980-01-15")).Message);
             Assert.StartsWith("Service responded with an error: No member found", Assert.Throws<Exception>(() => eligible("", "NOBODY", "X", "06-01-2024")).Message);
@@ -177,6 +181,7 @@ namespace ZenlaZo.Tests
             Assert.Equal("8 QUIRINO STREET, DAVAO CITY", claims.SearchEmployer(SoftCert, "", Hospital, "200000777777", "").Employer.Single().Address);
             var dengue = claims.SearchCaseRate(SoftCert, "", Hospital, "A90", "", "", "06-01-2024").CaseRates.Single();
             Assert.Equal(("CR-A90", "7000", "3000"), (dengue.CaseRateCode, dengue.Amount[0].PrimaryHCIFee, dengue.Amount[0].PrimaryProfFee));
+            Assert.Equal(("5000", "3500", "1500"), (dengue.Amount[0].SecondaryCaseRate, dengue.Amount[0].SecondaryHCIFee, dengue.Amount[0].SecondaryProfFee));
             Assert.Empty(claims.SearchCaseRate(SoftCert, "", Hospital, "", "", "appendectomy", "06-01-2024").CaseRates);
             Assert.Single(claims.SearchCaseRate(SoftCert, "", Hospital, "", "", "appendectomy", "06-01-2021").CaseRates);
             Assert.StartsWith("Failed to deserialize", Assert.Throws<Exception>(() => claims.SearchEmployer(SoftCert, "", Hospital, "", "")).Message);
@@ -202,10 +207,11 @@ namespace ZenlaZo.Tests
             Assert.True(claims.AddRequiredDocument(SoftCert, "", Hospital, series, "<DOCUMENT pType=\"OR\"/>"));
             Assert.Equal("REQUIRED DOCUMENT RECEIVED", claims.GetClaimStatus(SoftCert, "", Hospital, series).Claim.Single().Trail.Process.Last().ProcessStage);
 
-            // A refused upload: the live branch with crypt throws the decrypted errors, the demo branch returns an empty receipt.
+            // A refused upload: with crypt the live and the demo branch throw the decrypted errors; without crypt the receipt is empty.
             if (crypt)
-                Assert.Equal("Error processing eReceipt | DecryptedReceipt: {\"errors\":[\"The transmittal " + transmittal + " was already received.\"]}",
-                    Assert.Throws<Exception>(() => claims.EClaimsUpload(SoftCert, "", Hospital, xml)).Message);
+                foreach (var branch in new[] { claims, Claims(demo: true) })
+                    Assert.Equal("Error processing eReceipt | DecryptedReceipt: {\"errors\":[\"The transmittal " + transmittal + " was already received.\"]}",
+                        Assert.Throws<Exception>(() => branch.EClaimsUpload(SoftCert, "", Hospital, xml)).Message);
             else
                 Assert.Null(claims.EClaimsUpload(SoftCert, "", Hospital, xml).ReceiptTicketNumber);
             Assert.Equal("Error: NotFound", Assert.Throws<Exception>(() => claims.GetUploadedClaimsMap(SoftCert, "", Hospital, "0")).Message);
@@ -219,6 +225,8 @@ namespace ZenlaZo.Tests
             Assert.Equal("V2024-000501", voucher.VoucherNo);
             Assert.Equal(Paid, voucher.Claim.Single().ClaimSeriesLhio);
             Assert.Equal(2, voucher.Claim.Single().Charge.Length);
+            Assert.Equal(("01-25-2024", "15000.00"), (voucher.VoucherDate, voucher.Summary.TotalAmount));
+            Assert.Equal(new[] { "CHK-778899", "CHK-778900" }, voucher.Summary.Payee.Select(p => p.CheckNo));
         }
 
         [Fact]
@@ -253,8 +261,9 @@ namespace ZenlaZo.Tests
             Assert.Equal("CK-012346-2Z8P", claims.GetClientKey("calravo", "storage-pw", Base + "keys.xml", "012346"));
             Assert.Equal("", claims.GetClientKey("calravo", "storage-pw", Base + "keys.xml", "077777"));
             Assert.Contains("401", Assert.Throws<WebException>(() => claims.GetClientKey("calravo", "wrong", Base + "keys.xml", "012345")).Message);
-            claims.DownLoadDbUpdates("", "", Base + "updates/caserates-update.xml", target);
+            claims.DownLoadDbUpdates("calravo", "storage-pw", Base + "updates/caserates-update.xml", target);
             Assert.Equal(File.ReadAllText(Path.Combine(StandIn.Root, "stubs", "PhilHealthStandIn", "data", "updates", "caserates-update.xml")), File.ReadAllText(target));
+            Assert.Contains("401", Assert.Throws<WebException>(() => claims.DownLoadDbUpdates("calravo", "wrong", Base + "updates/caserates-update.xml", target)).Message);
         }
 
         [Fact]

@@ -538,10 +538,10 @@ namespace ZenlaZo.Implementations
                                             isForOPDHemodialysisClaim = pisHemoClaim,
                                             TrackingNumber = decryptedContent.trackingNumber,
                                             ReferenceNo = decryptedContent.referenceno,
-                                            RemainingDays = "",
-                                            IsNhts = "",
-                                            With3Over6 = "",
-                                            With9Over12 = "",
+                                            RemainingDays = decryptedContent.remainingdays,
+                                            IsNhts = decryptedContent.isnhts,
+                                            With3Over6 = decryptedContent.with3over6,
+                                            With9Over12 = decryptedContent.with9over12,
                                             AsOf = decryptedContent.asOf,
                                             Patient = new Patient
                                             {
@@ -568,8 +568,8 @@ namespace ZenlaZo.Implementations
                                                 BirthDate = pMemberBirthDate,
                                                 Pin = pPIN,
                                                 MemberType = pMembershipType,
-                                                MemberCategoryId = "", // Populate if available
-                                                MemberCategoryDescription = "" // Populate if available
+                                                MemberCategoryId = decryptedContent.membercategoryid,
+                                                MemberCategoryDescription = decryptedContent.membercategorydescription
                                             },
                                             Employer = new Employer
                                             {
@@ -580,7 +580,7 @@ namespace ZenlaZo.Implementations
                                             {
                                                 Document = new Document[]
                                                 {
-                                                    new Document { Code = "", Name = "", Value = "" }
+                                                    new Document { Code = decryptedContent.code, Name = decryptedContent.name, Value = decryptedContent.value }
                                                 }
                                             }
                                         };
@@ -720,10 +720,10 @@ namespace ZenlaZo.Implementations
                                             isForOPDHemodialysisClaim = pisHemoClaim,
                                             TrackingNumber = decryptedContent.trackingNumber,
                                             ReferenceNo = decryptedContent.referenceno,
-                                            RemainingDays = "",
-                                            IsNhts = "",
-                                            With3Over6 = "",
-                                            With9Over12 = "",
+                                            RemainingDays = decryptedContent.remainingdays,
+                                            IsNhts = decryptedContent.isnhts,
+                                            With3Over6 = decryptedContent.with3over6,
+                                            With9Over12 = decryptedContent.with9over12,
                                             AsOf = decryptedContent.asOf,
                                             Patient = new Patient
                                             {
@@ -750,8 +750,8 @@ namespace ZenlaZo.Implementations
                                                 BirthDate = pMemberBirthDate,
                                                 Pin = pPIN,
                                                 MemberType = pMembershipType,
-                                                MemberCategoryId = "", // Populate if available
-                                                MemberCategoryDescription = "" // Populate if available
+                                                MemberCategoryId = decryptedContent.membercategoryid,
+                                                MemberCategoryDescription = decryptedContent.membercategorydescription
                                             },
                                             Employer = new Employer
                                             {
@@ -762,7 +762,7 @@ namespace ZenlaZo.Implementations
                                             {
                                                 Document = new Document[]
                                                 {
-                                                    new Document { Code = "", Name = "", Value = "" }
+                                                    new Document { Code = decryptedContent.code, Name = decryptedContent.name, Value = decryptedContent.value }
                                                 }
                                             }
                                         };
@@ -1808,7 +1808,7 @@ namespace ZenlaZo.Implementations
                                     {
                                         string decryptedJsonPayload = xmlCryptor.DecryptPayloadDataToXml(jsonContent.Replace("\0", ""), _cryptPassPhrase);
                                         decryptedJsonPayload = decryptedJsonPayload.Replace("\0", "");
-
+                                        decryptedReceipt = decryptedJsonPayload;
                                         // Deserialize the decrypted payload to get the eReceipt data
                                         ElectronicReceiptResponse result_1 = JsonConvert.DeserializeObject<ElectronicReceiptResponse>(decryptedJsonPayload);
 
@@ -2315,6 +2315,7 @@ namespace ZenlaZo.Implementations
                                                     DischargeDate = c.DischargeDate,
                                                     ClaimDateReceived = c.ClaimDateReceived,
                                                     ClaimDateRefile = c.ClaimDateRefile,
+                                                    IsAdjustment = c.IsAdjustment,
                                                     Status = c.Status,
                                                     Trail = c.pTrail?.pProcess == null ? null : new Trail
                                                     {
@@ -2485,6 +2486,7 @@ namespace ZenlaZo.Implementations
                                                     DischargeDate = c.DischargeDate,
                                                     ClaimDateReceived = c.ClaimDateReceived,
                                                     ClaimDateRefile = c.ClaimDateRefile,
+                                                    IsAdjustment = c.IsAdjustment,
                                                     Status = c.Status,
                                                     Trail = c.pTrail?.pProcess == null ? null : new Trail
                                                     {
@@ -2696,6 +2698,31 @@ namespace ZenlaZo.Implementations
                                         var result = new VoucherResponse
                                         {
                                             VoucherNo = responsedecryptedJsonPayload.VoucherNo,
+                                            VoucherDate = responsedecryptedJsonPayload.VoucherDate,
+                                            Summary = responsedecryptedJsonPayload.Summary == null ? null : new Models.Summary
+                                            {
+                                                TotalAmount = responsedecryptedJsonPayload.Summary.TotalAmount,
+                                                NumberOfClaims = responsedecryptedJsonPayload.Summary.NumberOfClaims,
+                                                Payee = responsedecryptedJsonPayload.Summary.Payee?.Select(f => new Models.SummaryPayee
+                                                {
+                                                    PayeeType = f.PayeeType,
+                                                    PayeeCode = f.PayeeCode,
+                                                    PayeeName = f.PayeeName,
+                                                    RMBD = f.RMBD,
+                                                    DRUGS = f.DRUGS,
+                                                    XRAY = f.XRAY,
+                                                    OPRM = f.OPRM,
+                                                    SPFee = f.SPFee,
+                                                    GPFee = f.GPFee,
+                                                    SURFee = f.SURFee,
+                                                    ANESFee = f.ANESFee,
+                                                    GrossAmount = f.GrossAmount,
+                                                    TaxAmount = f.TaxAmount,
+                                                    NetAmount = f.NetAmount,
+                                                    CheckNo = f.CheckNo,
+                                                    CheckDate = f.CheckDate
+                                                }).ToArray()
+                                            },
                                             Claim = responsedecryptedJsonPayload.Claims
                                                .Select(d => new Claim
                                                {
@@ -2822,6 +2849,31 @@ namespace ZenlaZo.Implementations
                                         var result = new VoucherResponse
                                         {
                                             VoucherNo = responsedecryptedJsonPayload.VoucherNo,
+                                            VoucherDate = responsedecryptedJsonPayload.VoucherDate,
+                                            Summary = responsedecryptedJsonPayload.Summary == null ? null : new Models.Summary
+                                            {
+                                                TotalAmount = responsedecryptedJsonPayload.Summary.TotalAmount,
+                                                NumberOfClaims = responsedecryptedJsonPayload.Summary.NumberOfClaims,
+                                                Payee = responsedecryptedJsonPayload.Summary.Payee?.Select(f => new Models.SummaryPayee
+                                                {
+                                                    PayeeType = f.PayeeType,
+                                                    PayeeCode = f.PayeeCode,
+                                                    PayeeName = f.PayeeName,
+                                                    RMBD = f.RMBD,
+                                                    DRUGS = f.DRUGS,
+                                                    XRAY = f.XRAY,
+                                                    OPRM = f.OPRM,
+                                                    SPFee = f.SPFee,
+                                                    GPFee = f.GPFee,
+                                                    SURFee = f.SURFee,
+                                                    ANESFee = f.ANESFee,
+                                                    GrossAmount = f.GrossAmount,
+                                                    TaxAmount = f.TaxAmount,
+                                                    NetAmount = f.NetAmount,
+                                                    CheckNo = f.CheckNo,
+                                                    CheckDate = f.CheckDate
+                                                }).ToArray()
+                                            },
                                             Claim = responsedecryptedJsonPayload.Claims
                                                .Select(d => new Claim
                                                {
@@ -2993,6 +3045,9 @@ namespace ZenlaZo.Implementations
                                                                     PrimaryHCIFee = amt.pprimaryHCIFee,
                                                                     PrimaryProfFee = amt.primaryProfFee,
                                                                     PrimaryCaseRate = amt.pprimaryCaseRate,
+                                                                    SecondaryHCIFee = amt.psecondaryHCIFee,
+                                                                    SecondaryProfFee = amt.psecondaryProfFee,
+                                                                    SecondaryCaseRate = amt.psecondaryCaseRate,
                                                                 }).ToArray(),
                                                         CaseRateCode = crs.pcaseRateCode,
                                                         CaseRateDescription = crs.pcaseRateDescription,
@@ -3122,6 +3177,9 @@ namespace ZenlaZo.Implementations
                                                                     PrimaryHCIFee = amt.pprimaryHCIFee,
                                                                     PrimaryProfFee = amt.primaryProfFee,
                                                                     PrimaryCaseRate = amt.pprimaryCaseRate,
+                                                                    SecondaryHCIFee = amt.psecondaryHCIFee,
+                                                                    SecondaryProfFee = amt.psecondaryProfFee,
+                                                                    SecondaryCaseRate = amt.psecondaryCaseRate,
                                                                 }).ToArray(),
                                                         CaseRateCode = crs.pcaseRateCode,
                                                         CaseRateDescription = crs.pcaseRateDescription,
@@ -3190,6 +3248,7 @@ namespace ZenlaZo.Implementations
 
                 if (_isDemo)
                 {
+                    result = System.IO.File.ReadAllText(@"C:\eClaimsWebService\Stub\CheckSinglePeriod.xml");
                 }
                 else
                 {
@@ -4255,6 +4314,7 @@ namespace ZenlaZo.Implementations
             {
                 using (var client = new WebClient())
                 {
+                    client.Credentials = new NetworkCredential(userName, password);
                     client.DownloadFile(url, filename);
                 }
             }
