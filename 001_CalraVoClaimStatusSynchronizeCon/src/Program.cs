@@ -79,7 +79,7 @@ namespace CalraVo.ClaimStatus.Synchronize.Console {
                     response = claims.GetClaimStatus("YOUR_SOFTWARE_CERTIFICATE_ID", "", _pmcc, claimSeriesLhio);
 
                     // Only the first claim in the response is used. A response with an empty Claim
-                    // array throws here, and the catch below skips that series and moves on.
+                    // array throws here, and the catch below prints the error and moves on to the next series.
                     var saveResult = SaveClaimStatus(response.Claim[0].ClaimSeriesLhio, response.Claim[0].Status, response.AsOf, response.AsOfTime, response.Claim[0].ClaimDateReceived, response.Claim[0].ClaimDateRefile);
                     // Detail rows are written only after the status row is inserted or updated. A
                     // result of zero (no row touched) leaves the details unsaved.
@@ -99,16 +99,15 @@ namespace CalraVo.ClaimStatus.Synchronize.Console {
                             SaveDenied(response.Claim[0].ClaimSeriesLhio, response.Claim[0].Denied);
                         }
 
-                        // All three payment-stage statuses store payee rows. Unlike the other
-                        // detail tables, the payment insert has no existence check, so every run
-                        // that sees one of these statuses adds the payee rows again.
+                        // All three payment-stage statuses store payee rows; a payee row already
+                        // stored is not added again by a later run.
                         if (response.Claim[0].Status == "WITH CHEQUE" || response.Claim[0].Status == "WITH VOUCHER" || response.Claim[0].Status == "VOUCHERING") {
                             SavePayment(response.Claim[0].ClaimSeriesLhio, response.Claim[0].Payment);
                         }
                     }
                     System.Console.WriteLine(string.Format("{0} : {1} : {2}", response.Claim[0].ClaimSeriesLhio, response.Claim[0].Status, response.Claim[0].ClaimDateReceived));
-                } catch {
-
+                } catch (Exception e) {
+                    System.Console.WriteLine(string.Format("{0} : {1}", claimSeriesLhio, e.InnerException?.Message ?? e.Message));
                 }
             }
         }
@@ -348,9 +347,13 @@ namespace CalraVo.ClaimStatus.Synchronize.Console {
                 using (SqlConnection connection = new SqlConnection(_connectionString)) {
                     connection.Open();
 
-                    string sqlQuery = "INSERT INTO MEDICARE..tbMedElectronicClaimStatus_Payment ";
+                    // A payee row already stored for this series, voucher and check is not inserted again.
+                    string sqlQuery = "IF NOT EXISTS (SELECT TOP 1 ClaimSeriesLhio FROM MEDICARE..tbMedElectronicClaimStatus_Payment WHERE ClaimSeriesLhio = @claimSeriesLhio AND ClaimPayeeName = @claimPayeeName AND VoucherNo = @voucherNo AND CheckNo = @checkNo) ";
+                    sqlQuery += "BEGIN ";
+                    sqlQuery += "INSERT INTO MEDICARE..tbMedElectronicClaimStatus_Payment ";
                     sqlQuery += "(ClaimSeriesLhio, ClaimPayeeName, TotalClaimAmountPaid, VoucherNo, VoucherDate, CheckNo, CheckDate, CheckAmount, ClaimAmount) ";
-                    sqlQuery += "VALUES (@claimSeriesLhio, @claimPayeeName, @totalClaimAmountPaid, @voucherNo, @voucherDate, @checkNo, @checkDate, @checkAmount, @claimAmount)";
+                    sqlQuery += "VALUES (@claimSeriesLhio, @claimPayeeName, @totalClaimAmountPaid, @voucherNo, @voucherDate, @checkNo, @checkDate, @checkAmount, @claimAmount) ";
+                    sqlQuery += "END ";
 
                     using (SqlCommand sqlCommand = new SqlCommand(sqlQuery, connection)) {
                         foreach (Payee payee in pPayment.Payee) {

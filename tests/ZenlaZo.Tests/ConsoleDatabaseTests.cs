@@ -113,7 +113,7 @@ namespace ZenlaZo.Tests
         }
 
         [Fact]
-        public void DetailRowsAreStoredOnceExceptPaymentsWhichAreAddedOnEveryCall()
+        public void DetailRowsAreStoredOnce_PaymentsIncluded()
         {
             var trail = new Trail { Process = new[] { new Process { ProcessStage = "RECEIVED", ProcessDate = "01-10-2024" }, new Process { ProcessStage = "AUDIT", ProcessDate = "01-12-2024" } } };
             var defects = new Return
@@ -138,7 +138,7 @@ namespace ZenlaZo.Tests
             Assert.Equal(new[] { "RECEIVED/01-10-2024", "AUDIT/01-12-2024" }, Column("SELECT ProcessStage, ProcessDate FROM MEDICARE..tbMedElectronicClaimStatus_Process"));
             Assert.Equal(new[] { "Unsigned CF2/Signed CF2", "Unsigned CF2/Valid ID", "Missing SOA/" }, Column("SELECT Deficiency, Requirement FROM MEDICARE..tbMedElectronicClaimStatus_Return"));
             Assert.Equal(new[] { "Not covered" }, Column("SELECT Reason FROM MEDICARE..tbMedElectronicClaimStatus_Denied"));
-            Assert.Equal(new[] { "V1/9000.00", "V1/9000.00" }, Column("SELECT VoucherNo, TotalClaimAmountPaid FROM MEDICARE..tbMedElectronicClaimStatus_Payment"));
+            Assert.Equal(new[] { "V1/9000.00" }, Column("SELECT VoucherNo, TotalClaimAmountPaid FROM MEDICARE..tbMedElectronicClaimStatus_Payment"));
         }
 
         [Fact]
