@@ -134,6 +134,15 @@ namespace ZenlaZo.Tests
             Assert.StartsWith(DateTime.Now.ToString("MM-dd-yyyy"), Claims().GetServerDateTime());
             Assert.StartsWith(DateTime.Now.ToString("MM-dd-yyyy"), Claims(demo: true).GetServerDateTime());
             Assert.Throws<InvalidTokenException>(() => Claims(token: "x").GetServerVersion());
+
+            // Demo mode takes its token from the test server alone, so it answers while the live address is down.
+            var config = typeof(ServiceManager).Assembly.Location + ".config";
+            var live = "key=\"PhilHealthBaseUrl\" value=\"" + Base;
+            var saved = File.ReadAllText(config);
+            File.WriteAllText(config, saved.Replace(live, "key=\"PhilHealthBaseUrl\" value=\"http://127.0.0.1:1/PHIC/"));
+            var demo = Claims(demo: true);
+            File.WriteAllText(config, saved);
+            Assert.StartsWith(DateTime.Now.ToString("MM-dd-yyyy"), demo.GetServerDateTime());
         }
 
         [Theory]
@@ -207,13 +216,10 @@ namespace ZenlaZo.Tests
             Assert.True(claims.AddRequiredDocument(SoftCert, "", Hospital, series, "<DOCUMENT pType=\"OR\"/>"));
             Assert.Equal("REQUIRED DOCUMENT RECEIVED", claims.GetClaimStatus(SoftCert, "", Hospital, series).Claim.Single().Trail.Process.Last().ProcessStage);
 
-            // A refused upload: with crypt the live and the demo branch throw the decrypted errors; without crypt the receipt is empty.
-            if (crypt)
-                foreach (var branch in new[] { claims, Claims(demo: true) })
-                    Assert.Equal("Error processing eReceipt | DecryptedReceipt: {\"errors\":[\"The transmittal " + transmittal + " was already received.\"]}",
-                        Assert.Throws<Exception>(() => branch.EClaimsUpload(SoftCert, "", Hospital, xml)).Message);
-            else
-                Assert.Null(claims.EClaimsUpload(SoftCert, "", Hospital, xml).ReceiptTicketNumber);
+            // A refused upload: the live and the demo branch throw the decrypted errors, with crypt on or off.
+            foreach (var branch in new[] { claims, Claims(crypt, demo: crypt) })
+                Assert.Equal("Error processing eReceipt | DecryptedReceipt: {\"errors\":[\"The transmittal " + transmittal + " was already received.\"]}",
+                    Assert.Throws<Exception>(() => branch.EClaimsUpload(SoftCert, "", Hospital, xml)).Message);
             Assert.Equal("Error: NotFound", Assert.Throws<Exception>(() => claims.GetUploadedClaimsMap(SoftCert, "", Hospital, "0")).Message);
         }
 
@@ -282,6 +288,8 @@ namespace ZenlaZo.Tests
             Assert.Equal("", ClosingBoxes(() => claims.ValidateESOAXmlToDtd(soa, dtd)));
             Assert.Equal("", ClosingBoxes(() => claims.ValidateCF5XmlToDtd(cf5("J18.9"), dtd, eclaims)));
             Assert.Equal("Unknown ICD or RVS code X00.", ClosingBoxes(() => claims.ValidateCF5XmlToDtd(cf5("X00"), dtd, eclaims)));
+            Assert.StartsWith("Service responded with an error: The CF5 or the eClaims XML is not well formed",
+                Assert.Throws<Exception>(() => Claims(demo: true).ValidateCF5XmlToDtd(cf5("J18.9\">"), dtd, eclaims)).Message);
         }
     }
 }

@@ -13,8 +13,7 @@ namespace ZenlaZo.Helper
         /// <returns>An XML string representing the object.</returns>
         public static string SerializeObject<T>(T dataObject)
         {
-            // A null input returns an empty string, the same result as a failed serialization, so
-            // callers cannot tell the two apart.
+            // A null input returns an empty string; a failed serialization throws.
             if (dataObject == null)
             {
                 return string.Empty;
@@ -34,7 +33,7 @@ namespace ZenlaZo.Helper
             }
             catch
             {
-                return string.Empty;
+                throw;
             }
         }
 
@@ -46,8 +45,7 @@ namespace ZenlaZo.Helper
         /// <returns>An object of type T deserialized from the XML string.</returns>
         public static T DeserializeObject<T>(string xml) where T : new()
         {
-            // Null or empty XML gives a fresh default T, just as unparsable XML does, so an empty
-            // object never proves the input was valid.
+            // Null or empty XML gives a fresh default T; unparsable XML throws.
             if (string.IsNullOrEmpty(xml))
             {
                 return new T();
@@ -63,7 +61,7 @@ namespace ZenlaZo.Helper
             }
             catch
             {
-                return new T();
+                throw;
             }
         }
     }

@@ -78,10 +78,11 @@ namespace ZenlaZo.Implementations
 
         public string WADLToken()
         {
-            string wadlUrl = _wadlUrl;
+            // Demo mode takes its token from the test server, whose calls use it.
+            string wadlUrl = _isDemo ? _testWadlUrl : _wadlUrl;
             WADLInfo wadlInfo = WADLHelper.GetWADLInfo(wadlUrl);
 
-            string baseUrl = _baseUrl;
+            string baseUrl = _isDemo ? wadlInfo.BaseUrl : _baseUrl;
 
             // Define the resource path
             string resourcePath = "Claims3.0";
@@ -479,7 +480,7 @@ namespace ZenlaZo.Implementations
                         membershipType = pMembershipType,
                         pEN = pPEN,
                         employerName = pEmployerName,
-                        isFinal = pIsFinal
+                        isFinal = pIsFinal == "1" ? "true" : "false"
                     };
                     Console.WriteLine(request);
 
@@ -1811,7 +1812,7 @@ namespace ZenlaZo.Implementations
                                         decryptedReceipt = decryptedJsonPayload;
                                         // Deserialize the decrypted payload to get the eReceipt data
                                         ElectronicReceiptResponse result_1 = JsonConvert.DeserializeObject<ElectronicReceiptResponse>(decryptedJsonPayload);
-
+                                        throw new Exception("Service responded with an error: " + decryptedJsonPayload);
                                     }
                                     else
                                     {
@@ -1929,7 +1930,7 @@ namespace ZenlaZo.Implementations
                                         decryptedReceipt = decryptedJsonPayload;
                                         // Deserialize the decrypted payload to get the eReceipt data
                                         ElectronicReceiptResponse result_1 = JsonConvert.DeserializeObject<ElectronicReceiptResponse>(decryptedJsonPayload);
-
+                                        throw new Exception("Service responded with an error: " + decryptedJsonPayload);
                                     }
                                     else
                                     {
@@ -4075,6 +4076,10 @@ namespace ZenlaZo.Implementations
                             throw new Exception("Service responded with an error: " + responseWadl?.Message);
                         }
                     }
+                    else
+                    {
+                        throw new Exception("Service responded with an error: " + responseWadl.Message);
+                    }
                 }
                 return _validatedCF5Result;
 
@@ -4254,6 +4259,10 @@ namespace ZenlaZo.Implementations
                             throw new Exception("Service responded with an error: " + responseWadl?.Message);
                         }
                     }
+                    else
+                    {
+                        throw new Exception("Service responded with an error: " + responseWadl.Message);
+                    }
                 }
                 return _validatedCF5Result;
             }
@@ -4281,7 +4290,7 @@ namespace ZenlaZo.Implementations
             {
                 // Returns the pmcc code
                 string result = "";
-                System.Net.WebClient myWebClient = new System.Net.WebClient();
+                using System.Net.WebClient myWebClient = new System.Net.WebClient();
 
                 // Use the given user name and password for the URL.
                 myWebClient.Credentials = new NetworkCredential(userName, password);

@@ -42,11 +42,11 @@ namespace ZenlaZo.Implementations
             try
             {
                 //HttpClient
-                HttpClient httpClient = new HttpClient();
+                using HttpClient httpClient = new HttpClient();
                 // Each field goes in as a multipart part whose name the server reads;
                 // StringContent throws on null, so optional values must be passed as empty
                 // strings.
-                MultipartFormDataContent form = new MultipartFormDataContent();
+                using MultipartFormDataContent form = new MultipartFormDataContent();
                 var fileContent = File.ReadAllBytes(filePath);
                 HttpContent stringPathContent = new StringContent(pUserName);
                 HttpContent stringPasswordContent = new StringContent(pUserPassword );
@@ -98,8 +98,8 @@ namespace ZenlaZo.Implementations
         {
             try
             {
-                HttpClient httpClient = new HttpClient();
-                MultipartFormDataContent form = new MultipartFormDataContent();
+                using HttpClient httpClient = new HttpClient();
+                using MultipartFormDataContent form = new MultipartFormDataContent();
                 var fileContent = File.ReadAllBytes(filePath);
 
                 HttpContent stringPathContent = new StringContent(pUserName);
@@ -128,7 +128,7 @@ namespace ZenlaZo.Implementations
 
         public string SplitPDF(string inputPath, string outputPath, int sizeLimit)
         {
-            PdfReader pdfReader = new PdfReader(inputPath);
+            using PdfReader pdfReader = new PdfReader(inputPath);
             FileInfo fi = new FileInfo(inputPath);
             // Size is rounded up to whole megabytes of 1,000,000 bytes, e.g. 2,500,000 bytes gives
             // 3.
@@ -174,7 +174,8 @@ namespace ZenlaZo.Implementations
                 Document doc = new Document();
                 
                 // get an instance of the PDFCopy object, which helps copy documents..
-                PdfCopy pdfCopy = new PdfCopy(doc, new FileStream(outputPath + "\\" + pdfFileName+ ".pdf", FileMode.Create));
+                using FileStream output = new FileStream(outputPath + "\\" + pdfFileName+ ".pdf", FileMode.Create);
+                PdfCopy pdfCopy = new PdfCopy(doc, output);
                 
                 doc.Open();
                 
@@ -191,7 +192,7 @@ namespace ZenlaZo.Implementations
                     }
                 }
                 // Closing the document finishes and flushes the copied file; the FileStream is
-                // closed only through this call.
+                // also closed when copying a page throws.
                 doc.Close();
             }
         }

@@ -181,9 +181,9 @@ namespace ZenlaZo.WADL
                 // build a GET request.
                 if (methodName.ToUpper() == "GET")
                 {
-                    // Keys and values are appended as given. For example, {a:1, b:2} becomes
-                    // "a=1&b=2", and the order follows the dictionary's enumeration.
-                    string queryString = string.Join("&", parameters.Select(p => p.Key + "=" + p.Value));
+                    // Keys and values are URL-encoded. For example, {a:1, b:"x&y"} becomes
+                    // "a=1&b=x%26y", and the order follows the dictionary's enumeration.
+                    string queryString = string.Join("&", parameters.Select(p => Uri.EscapeDataString(p.Key) + "=" + Uri.EscapeDataString(p.Value)));
                     request = new HttpRequestMessage(HttpMethod.Get, url + "?" + queryString);
                 }
                 else if (methodName.ToUpper() == "POST")
@@ -1548,8 +1548,10 @@ namespace ZenlaZo.WADL
         /// <returns>A string that has been sanitized</returns>
         public static string CleanInvalidXmlChars(string text)
         {
-            // Keeps tab, line feed, carriage return and the ranges #x20-#xD7FF and #xE000-#xFFFD.
-            return string.IsNullOrEmpty(text) ? text : new string(text.Where(c => c == '\t' || c == '\n' || c == '\r' || (c >= 0x20 && c <= 0xD7FF) || (c >= 0xE000 && c <= 0xFFFD)).ToArray());
+            // Keeps tab, line feed, carriage return, the ranges #x20-#xD7FF and #xE000-#xFFFD, and
+            // whole surrogate pairs (#x10000-#x10FFFF); a lone surrogate half is removed.
+            return string.IsNullOrEmpty(text) ? text : new string(text.Where((c, i) => c == '\t' || c == '\n' || c == '\r' || (c >= 0x20 && c <= 0xD7FF) || (c >= 0xE000 && c <= 0xFFFD)
+                || (char.IsHighSurrogate(c) && i + 1 < text.Length && char.IsLowSurrogate(text[i + 1])) || (char.IsLowSurrogate(c) && i > 0 && char.IsHighSurrogate(text[i - 1]))).ToArray());
         }
     }
 }
