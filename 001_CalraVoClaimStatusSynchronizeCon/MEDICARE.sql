@@ -43,7 +43,7 @@ CREATE TABLE tbMedElectronicClaimStatus_Denied (
     Reason NVARCHAR(500) NULL
 );
 
--- Payee rows of a WITH CHEQUE / WITH VOUCHER / VOUCHERING claim (added again on every run).
+-- Payee rows of a WITH CHEQUE / WITH VOUCHER / VOUCHERING claim (each stored once).
 CREATE TABLE tbMedElectronicClaimStatus_Payment (
     ClaimSeriesLhio NVARCHAR(20) NOT NULL,
     ClaimPayeeName NVARCHAR(200) NULL,
