@@ -2,7 +2,7 @@
 // Usage: dotnet SqlServerStandIn.dll <port> [sqlite-file] [script.sql ...]
 // It listens on 127.0.0.1:<port> and speaks TDS to SqlClient; every connection's T-SQL runs on one
 // SQLite database (the file, or one in memory when none is given). A database with no tables first
-// gets the schema 001_CalraVoClaimStatusSynchronizeCon/MEDICARE.sql, found above this program's
+// gets the schema CalraVo.ClaimStatus.Synchronize.Console/MEDICARE.sql, found above this program's
 // folder (or MEDICARE.sql in the current folder); then the scripts given run, to load rows.
 using System;
 using System.Collections.Generic;
@@ -64,7 +64,7 @@ namespace SqlServerStandIn
             var dir = new DirectoryInfo(AppContext.BaseDirectory);
             for (; dir != null; dir = dir.Parent)
             {
-                string path = Path.Combine(dir.FullName, "001_CalraVoClaimStatusSynchronizeCon", "MEDICARE.sql");
+                string path = Path.Combine(dir.FullName, "CalraVo.ClaimStatus.Synchronize.Console", "MEDICARE.sql");
                 if (File.Exists(path)) return path;
             }
             return File.Exists("MEDICARE.sql") ? Path.GetFullPath("MEDICARE.sql") : null;

@@ -45,7 +45,7 @@ namespace CalraVo.ClaimStatus.Synchronize.Console {
                 if (countResult == 1) {
                     int uploadResult = UploadClaimCount();
                     if (uploadResult == 1) {
-                        var updateResult = UpdateLastClaimCount();
+                        UpdateLastClaimCount();
                         System.Console.WriteLine("Initializing completed...");
                     }
                 }
@@ -68,13 +68,13 @@ namespace CalraVo.ClaimStatus.Synchronize.Console {
             }
         }
 
-        private static void GetClaimStatus(string[] args) {
+        private static void GetClaimStatus(string[] claimSeriesLhios) {
             ElectronicClaims claims = new ElectronicClaims();
             claims.RunInDemoMode(false);
             claims.XmlCryptSetting("YOUR_XML_CRYPT_PASSWORD", _cipherKey, true);
 
             ClaimStatusResponse response;
-            foreach (string claimSeriesLhio in args) {
+            foreach (string claimSeriesLhio in claimSeriesLhios) {
                 try {
                     response = claims.GetClaimStatus("YOUR_SOFTWARE_CERTIFICATE_ID", "", _pmcc, claimSeriesLhio);
 
