@@ -174,8 +174,7 @@ namespace ZenlaZo.Implementations
                                 WADLServerVersionResponse responseWadl = JsonConvert.DeserializeObject<WADLServerVersionResponse>(responseContent);
                                 if (responseWadl.Success == "true")
                                 {
-                                    string base64Xml = responseWadl.Result;
-                                    return base64Xml;
+                                    return responseWadl.Result;
                                 }
                                 else
                                 {
@@ -219,8 +218,7 @@ namespace ZenlaZo.Implementations
                                 WADLServerVersionResponse responseWadl = JsonConvert.DeserializeObject<WADLServerVersionResponse>(responseContent);
                                 if (responseWadl.Success == "true")
                                 {
-                                    string base64Xml = responseWadl.Result;
-                                    return base64Xml;
+                                    return responseWadl.Result;
                                 }
                                 else
                                 {
@@ -302,9 +300,7 @@ namespace ZenlaZo.Implementations
 
                                 if (responseWadl.datetime != "" && responseWadl.datetime != null)
                                 {
-                                    string base64Xml = responseWadl.datetime;
-
-                                    return base64Xml;
+                                    return responseWadl.datetime;
                                 }
                                 else
                                 {
@@ -361,14 +357,12 @@ namespace ZenlaZo.Implementations
                             {
                                 string responseContent = response.Content.ReadAsStringAsync().Result;
 
-                                WADLTokenResponse responseEncrpyt = JsonConvert.DeserializeObject<WADLTokenResponse>(responseContent);
-                                WADLServerDateTimeResponse responseWadl = JsonConvert.DeserializeObject<WADLServerDateTimeResponse>(responseEncrpyt.Result);
+                                WADLTokenResponse responseEnvelope = JsonConvert.DeserializeObject<WADLTokenResponse>(responseContent);
+                                WADLServerDateTimeResponse responseWadl = JsonConvert.DeserializeObject<WADLServerDateTimeResponse>(responseEnvelope.Result);
 
                                 if (responseWadl.datetime != "" && responseWadl.datetime != null)
                                 {
-                                    string base64Xml = responseWadl.datetime;
-
-                                    return base64Xml;
+                                    return responseWadl.datetime;
                                 }
                                 else
                                 {
@@ -533,7 +527,7 @@ namespace ZenlaZo.Implementations
                                         DecryptedIsClaimEligible decryptedContent = JsonConvert.DeserializeObject<DecryptedIsClaimEligible>(decryptedJsonPayload);
 
                                         // Fill the EligibilityResponse object using PIN and deserialized data
-                                        var EligibilityResponse = new EligibilityResponse
+                                        var eligibilityResponse = new EligibilityResponse
                                         {
                                             IsOk = decryptedContent.IsOk,
                                             isForOPDHemodialysisClaim = pisHemoClaim,
@@ -590,11 +584,11 @@ namespace ZenlaZo.Implementations
                                         using (StringWriter writer = new StringWriter())
                                         {
                                             XmlSerializer serializer = new XmlSerializer(typeof(EligibilityResponse));
-                                            serializer.Serialize(writer, EligibilityResponse);
-                                            EligibilityResponse.Xml = writer.ToString(); // Set the XML result
+                                            serializer.Serialize(writer, eligibilityResponse);
+                                            eligibilityResponse.Xml = writer.ToString(); // Set the XML result
                                         }
 
-                                        return EligibilityResponse;
+                                        return eligibilityResponse;
                                     }
 
                                     throw new Exception("The 'Doc' field in the response is missing or invalid.");
@@ -715,7 +709,7 @@ namespace ZenlaZo.Implementations
                                         DecryptedIsClaimEligible decryptedContent = JsonConvert.DeserializeObject<DecryptedIsClaimEligible>(decryptedJsonPayload);
 
                                         // Fill the EligibilityResponse object using PIN and deserialized data
-                                        var EligibilityResponse = new EligibilityResponse
+                                        var eligibilityResponse = new EligibilityResponse
                                         {
                                             IsOk = decryptedContent.IsOk,
                                             isForOPDHemodialysisClaim = pisHemoClaim,
@@ -772,11 +766,11 @@ namespace ZenlaZo.Implementations
                                         using (StringWriter writer = new StringWriter())
                                         {
                                             XmlSerializer serializer = new XmlSerializer(typeof(EligibilityResponse));
-                                            serializer.Serialize(writer, EligibilityResponse);
-                                            EligibilityResponse.Xml = writer.ToString(); // Set the XML result
+                                            serializer.Serialize(writer, eligibilityResponse);
+                                            eligibilityResponse.Xml = writer.ToString(); // Set the XML result
                                         }
 
-                                        return EligibilityResponse;
+                                        return eligibilityResponse;
                                     }
 
                                     throw new Exception("The 'Doc' field in the response is missing or invalid.");
@@ -1093,16 +1087,16 @@ namespace ZenlaZo.Implementations
                                 // Check if the response is in JSON format
                                 if (response.Content.Headers.ContentType?.MediaType == "application/json")
                                 {
-                                    WADLdoctoraccre response_1 = JsonConvert.DeserializeObject<WADLdoctoraccre>(responseContent);
+                                    WADLdoctoraccre responseWadl = JsonConvert.DeserializeObject<WADLdoctoraccre>(responseContent);
                                     Console.WriteLine(responseContent);
 
-                                    if (response_1 != null)
+                                    if (responseWadl != null)
                                     {
-                                        if (response_1.Success)
+                                        if (responseWadl.Success)
                                         {
                                             // Decrypt the data, then deserialize to doctoraccreData
                                             string decryptedJson = xmlCryptor.DecryptPayloadDataToXml(
-                                                JsonConvert.SerializeObject(response_1.Result), _cryptPassPhrase
+                                                JsonConvert.SerializeObject(responseWadl.Result), _cryptPassPhrase
                                             );
 
                                             doctoraccreData doctorData = JsonConvert.DeserializeObject<doctoraccreData>(decryptedJson);
@@ -1204,16 +1198,16 @@ namespace ZenlaZo.Implementations
                                 // Check if the response is in JSON format
                                 if (response.Content.Headers.ContentType?.MediaType == "application/json")
                                 {
-                                    WADLdoctoraccre response_1 = JsonConvert.DeserializeObject<WADLdoctoraccre>(responseContent);
+                                    WADLdoctoraccre responseWadl = JsonConvert.DeserializeObject<WADLdoctoraccre>(responseContent);
                                     Console.WriteLine(responseContent);
 
-                                    if (response_1 != null)
+                                    if (responseWadl != null)
                                     {
-                                        if (response_1.Success)
+                                        if (responseWadl.Success)
                                         {
                                             // Decrypt the data, then deserialize to doctoraccreData
                                             string decryptedJson = xmlCryptor.DecryptPayloadDataToXml(
-                                                JsonConvert.SerializeObject(response_1.Result), _cryptPassPhrase
+                                                JsonConvert.SerializeObject(responseWadl.Result), _cryptPassPhrase
                                             );
 
                                             doctoraccreData doctorData = JsonConvert.DeserializeObject<doctoraccreData>(decryptedJson);
@@ -1561,16 +1555,16 @@ namespace ZenlaZo.Implementations
                                 // Check if the response is in JSON format
                                 if (response.Content.Headers.ContentType?.MediaType == "application/json")
                                 {
-                                    WADLEmployerSearch response_1 = JsonConvert.DeserializeObject<WADLEmployerSearch>(responseContent);
+                                    WADLEmployerSearch responseWadl = JsonConvert.DeserializeObject<WADLEmployerSearch>(responseContent);
                                     Console.WriteLine(responseContent);
 
-                                    if (response_1 != null)
+                                    if (responseWadl != null)
                                     {
-                                        if (response_1.Success)
+                                        if (responseWadl.Success)
                                         {
                                             // Decrypt the data, then deserialize to DecryptedEmployerSearch
                                             string decryptedJson = xmlCryptor.DecryptPayloadDataToXml(
-                                                JsonConvert.SerializeObject(response_1.Result), _cryptPassPhrase
+                                                JsonConvert.SerializeObject(responseWadl.Result), _cryptPassPhrase
                                             );
 
                                             Console.WriteLine("Decrypted JSON: " + decryptedJson);
@@ -1677,16 +1671,16 @@ namespace ZenlaZo.Implementations
                                 // Check if the response is in JSON format
                                 if (response.Content.Headers.ContentType?.MediaType == "application/json")
                                 {
-                                    WADLEmployerSearch response_1 = JsonConvert.DeserializeObject<WADLEmployerSearch>(responseContent);
+                                    WADLEmployerSearch responseWadl = JsonConvert.DeserializeObject<WADLEmployerSearch>(responseContent);
                                     Console.WriteLine(responseContent);
 
-                                    if (response_1 != null)
+                                    if (responseWadl != null)
                                     {
-                                        if (response_1.Success)
+                                        if (responseWadl.Success)
                                         {
                                             // Decrypt the data, then deserialize to DecryptedEmployerSearch
                                             string decryptedJson = xmlCryptor.DecryptPayloadDataToXml(
-                                                JsonConvert.SerializeObject(response_1.Result), _cryptPassPhrase
+                                                JsonConvert.SerializeObject(responseWadl.Result), _cryptPassPhrase
                                             );
 
                                             Console.WriteLine("Decrypted JSON: " + decryptedJson);
@@ -1811,7 +1805,7 @@ namespace ZenlaZo.Implementations
                                         decryptedJsonPayload = decryptedJsonPayload.Replace("\0", "");
                                         decryptedReceipt = decryptedJsonPayload;
                                         // Deserialize the decrypted payload to get the eReceipt data
-                                        ElectronicReceiptResponse result_1 = JsonConvert.DeserializeObject<ElectronicReceiptResponse>(decryptedJsonPayload);
+                                        ElectronicReceiptResponse receipt = JsonConvert.DeserializeObject<ElectronicReceiptResponse>(decryptedJsonPayload);
                                         throw new Exception("Service responded with an error: " + decryptedJsonPayload);
                                     }
                                     else
@@ -1828,12 +1822,12 @@ namespace ZenlaZo.Implementations
 
                                     Console.WriteLine(jsonContent);
 
-                                    string xmlUploadRespond = xmlCryptor.DecryptPayloadDataToXml(jsonContent.Replace("\0", ""), _cryptPassPhrase);
-                                    xmlUploadRespond = xmlUploadRespond.Replace("\0", "");
+                                    string receiptXml = xmlCryptor.DecryptPayloadDataToXml(jsonContent.Replace("\0", ""), _cryptPassPhrase);
+                                    receiptXml = receiptXml.Replace("\0", "");
                                     // Deserialize the decrypted XML to get the eReceipt data
                                     XmlSerializer serializerRes = new XmlSerializer(typeof(eReceipt));
                                     eReceipt eReceiptData;
-                                    using (var reader = new StringReader(xmlUploadRespond))
+                                    using (var reader = new StringReader(receiptXml))
                                     {
                                         eReceiptData = (eReceipt)serializerRes.Deserialize(reader);
                                     }
@@ -1929,7 +1923,7 @@ namespace ZenlaZo.Implementations
                                         decryptedJsonPayload = decryptedJsonPayload.Replace("\0", "");
                                         decryptedReceipt = decryptedJsonPayload;
                                         // Deserialize the decrypted payload to get the eReceipt data
-                                        ElectronicReceiptResponse result_1 = JsonConvert.DeserializeObject<ElectronicReceiptResponse>(decryptedJsonPayload);
+                                        ElectronicReceiptResponse receipt = JsonConvert.DeserializeObject<ElectronicReceiptResponse>(decryptedJsonPayload);
                                         throw new Exception("Service responded with an error: " + decryptedJsonPayload);
                                     }
                                     else
@@ -1946,12 +1940,12 @@ namespace ZenlaZo.Implementations
 
                                     Console.WriteLine(jsonContent);
 
-                                    string xmlUploadRespond = xmlCryptor.DecryptPayloadDataToXml(jsonContent.Replace("\0", ""), _cryptPassPhrase);
-                                    xmlUploadRespond = xmlUploadRespond.Replace("\0", "");
+                                    string receiptXml = xmlCryptor.DecryptPayloadDataToXml(jsonContent.Replace("\0", ""), _cryptPassPhrase);
+                                    receiptXml = receiptXml.Replace("\0", "");
                                     // Deserialize the decrypted XML to get the eReceipt data
                                     XmlSerializer serializerRes = new XmlSerializer(typeof(eReceipt));
                                     eReceipt eReceiptData;
-                                    using (var reader = new StringReader(xmlUploadRespond))
+                                    using (var reader = new StringReader(receiptXml))
                                     {
                                         eReceiptData = (eReceipt)serializerRes.Deserialize(reader);
                                     }
@@ -1997,8 +1991,7 @@ namespace ZenlaZo.Implementations
 
                 string xml = _isUseCrypt ? xmlCryptor.DecryptPayloadDataToXml(result, _cryptPassPhrase) : result;
 
-                var receiptResponse = new ElectronicReceiptResponse();
-                receiptResponse = XmlConvert.DeserializeObject<ElectronicReceiptResponse>(xml);
+                var receiptResponse = XmlConvert.DeserializeObject<ElectronicReceiptResponse>(xml);
                 receiptResponse.Xml = xml.Replace("\0", ""); // Clean the XML result
                 return receiptResponse;
             }
@@ -2385,8 +2378,8 @@ namespace ZenlaZo.Implementations
                                         };
                                         using (StringWriter writer = new StringWriter())
                                         {
-                                            XmlSerializer serializer1 = new XmlSerializer(typeof(ClaimStatusResponse));
-                                            serializer1.Serialize(writer, result);
+                                            XmlSerializer resultSerializer = new XmlSerializer(typeof(ClaimStatusResponse));
+                                            resultSerializer.Serialize(writer, result);
                                             result.Xml = writer.ToString();
                                         }
                                         return result;
@@ -2556,8 +2549,8 @@ namespace ZenlaZo.Implementations
                                         };
                                         using (StringWriter writer = new StringWriter())
                                         {
-                                            XmlSerializer serializer1 = new XmlSerializer(typeof(ClaimStatusResponse));
-                                            serializer1.Serialize(writer, result);
+                                            XmlSerializer resultSerializer = new XmlSerializer(typeof(ClaimStatusResponse));
+                                            resultSerializer.Serialize(writer, result);
                                             result.Xml = writer.ToString();
                                         }
                                         return result;
@@ -2762,8 +2755,8 @@ namespace ZenlaZo.Implementations
                                         };
                                         using (StringWriter writer = new StringWriter())
                                         {
-                                            XmlSerializer serializer1 = new XmlSerializer(typeof(VoucherResponse));
-                                            serializer1.Serialize(writer, result);
+                                            XmlSerializer resultSerializer = new XmlSerializer(typeof(VoucherResponse));
+                                            resultSerializer.Serialize(writer, result);
                                             result.Xml = writer.ToString();
                                         }
                                         return result;
@@ -2913,8 +2906,8 @@ namespace ZenlaZo.Implementations
                                         };
                                         using (StringWriter writer = new StringWriter())
                                         {
-                                            XmlSerializer serializer1 = new XmlSerializer(typeof(VoucherResponse));
-                                            serializer1.Serialize(writer, result);
+                                            XmlSerializer resultSerializer = new XmlSerializer(typeof(VoucherResponse));
+                                            resultSerializer.Serialize(writer, result);
                                             result.Xml = writer.ToString();
                                         }
                                         return result;
@@ -3015,16 +3008,16 @@ namespace ZenlaZo.Implementations
                                 // Check if the response is in JSON format
                                 if (response.Content.Headers.ContentType?.MediaType == "application/json")
                                 {
-                                    WADLMemberPinResponse response_1 = JsonConvert.DeserializeObject<WADLMemberPinResponse>(responseContent);
+                                    WADLMemberPinResponse responseWadl = JsonConvert.DeserializeObject<WADLMemberPinResponse>(responseContent);
                                     Console.WriteLine(responseContent);
 
-                                    if (response_1 != null)
+                                    if (responseWadl != null)
                                     {
-                                        if (response_1.Success)
+                                        if (responseWadl.Success)
                                         {
                                             // Decrypt the data, then deserialize to DecryptedCaseRateSearch
                                             string decryptedJson = xmlCryptor.DecryptPayloadDataToXml(
-                                                JsonConvert.SerializeObject(response_1.Result), _cryptPassPhrase
+                                                JsonConvert.SerializeObject(responseWadl.Result), _cryptPassPhrase
                                             );
 
                                             Console.WriteLine("Decrypted JSON: " + decryptedJson);
@@ -3147,16 +3140,16 @@ namespace ZenlaZo.Implementations
                                 // Check if the response is in JSON format
                                 if (response.Content.Headers.ContentType?.MediaType == "application/json")
                                 {
-                                    WADLMemberPinResponse response_1 = JsonConvert.DeserializeObject<WADLMemberPinResponse>(responseContent);
+                                    WADLMemberPinResponse responseWadl = JsonConvert.DeserializeObject<WADLMemberPinResponse>(responseContent);
                                     Console.WriteLine(responseContent);
 
-                                    if (response_1 != null)
+                                    if (responseWadl != null)
                                     {
-                                        if (response_1.Success)
+                                        if (responseWadl.Success)
                                         {
                                             // Decrypt the data, then deserialize to DecryptedCaseRateSearch
                                             string decryptedJson = xmlCryptor.DecryptPayloadDataToXml(
-                                                JsonConvert.SerializeObject(response_1.Result), _cryptPassPhrase
+                                                JsonConvert.SerializeObject(responseWadl.Result), _cryptPassPhrase
                                             );
 
                                             Console.WriteLine("Decrypted JSON: " + decryptedJson);
@@ -3298,7 +3291,7 @@ namespace ZenlaZo.Implementations
 
             try
             {
-                bool response = false;
+                bool isAdded = false;
                 if (_isDemo)
                 {
                     if ((DateTime.UtcNow - _tokenLastRetrieved).TotalSeconds >= TOKEN_EXPIRATION_SECONDS)
@@ -3324,21 +3317,21 @@ namespace ZenlaZo.Implementations
 
                     string jsonPayload = pXML;
                     jsonPayload = jsonPayload.Trim();
-                    string encryptjsonPayload = xmlCryptor.EncryptXmlPayload(jsonPayload, _cryptPassPhrase);
+                    string encryptedJson = xmlCryptor.EncryptXmlPayload(jsonPayload, _cryptPassPhrase);
 
-                    DecryptorpsXML decryptjsonPayload = JsonConvert.DeserializeObject<DecryptorpsXML>(encryptjsonPayload);
+                    DecryptorpsXML encryptedDoc = JsonConvert.DeserializeObject<DecryptorpsXML>(encryptedJson);
 
                     var request = new WADLGetAdditionalRequirements
                     {
                         pSeriesLhioNo = pSeriesLhioNo,
                         pXML = new PXML
                         {
-                            docMimeType = decryptjsonPayload.DocMimeType,
-                            hash = decryptjsonPayload.Hash,
-                            key1 = decryptjsonPayload.Key1,
-                            key2 = decryptjsonPayload.Key2,
-                            iv = decryptjsonPayload.Iv,
-                            doc = decryptjsonPayload.Doc
+                            docMimeType = encryptedDoc.DocMimeType,
+                            hash = encryptedDoc.Hash,
+                            key1 = encryptedDoc.Key1,
+                            key2 = encryptedDoc.Key2,
+                            iv = encryptedDoc.Iv,
+                            doc = encryptedDoc.Doc
                         }
                     };
 
@@ -3353,13 +3346,13 @@ namespace ZenlaZo.Implementations
                         // Add headers to the client
                         client.DefaultRequestHeaders.Add("token", _WADLtoken);
 
-                        HttpResponseMessage response_result = client.PostAsync(requestUrl, jsoncontent).Result;
+                        HttpResponseMessage response = client.PostAsync(requestUrl, jsoncontent).Result;
 
-                        if (response_result.IsSuccessStatusCode)
+                        if (response.IsSuccessStatusCode)
                         {
-                            if (response_result.Content.Headers.ContentType?.MediaType == "application/json")
+                            if (response.Content.Headers.ContentType?.MediaType == "application/json")
                             {
-                                string responseContent = response_result.Content.ReadAsStringAsync().Result;
+                                string responseContent = response.Content.ReadAsStringAsync().Result;
                                 Console.WriteLine("Raw Response: " + responseContent);
 
                                 WADLAddRequirements responseWadl = JsonConvert.DeserializeObject<WADLAddRequirements>(responseContent);
@@ -3371,31 +3364,31 @@ namespace ZenlaZo.Implementations
                                 string jsonContent = JsonConvert.SerializeObject(responseWadl.Result);
                                 Console.WriteLine(jsonContent);
 
-                                string jsonPayload_1 = xmlCryptor.DecryptPayloadDataToXml(jsonContent.Replace("\0", ""), _cryptPassPhrase);
+                                string decryptedMessage = xmlCryptor.DecryptPayloadDataToXml(jsonContent.Replace("\0", ""), _cryptPassPhrase);
 
-                                jsonPayload_1 = jsonPayload_1.Replace("\0", "");
+                                decryptedMessage = decryptedMessage.Replace("\0", "");
 
                                 if (!responseWadl.Success)
                                 {
-                                    MessageBox.Show(jsonPayload_1 + ", please try again tomorrow.", "Submission Failed", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                                    response = false;
+                                    MessageBox.Show(decryptedMessage + ", please try again tomorrow.", "Submission Failed", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                                    isAdded = false;
 
                                 }
                                 else
                                 {
-                                    response = true;
+                                    isAdded = true;
                                 }
 
 
                             }
                             else
                             {
-                                throw new Exception("Unexpected response content type: " + response_result.Content.Headers.ContentType.MediaType);
+                                throw new Exception("Unexpected response content type: " + response.Content.Headers.ContentType.MediaType);
                             }
                         }
                         else
                         {
-                            throw new Exception($"Error: {response_result.StatusCode}");
+                            throw new Exception($"Error: {response.StatusCode}");
                         }
                     }
                 }
@@ -3425,21 +3418,21 @@ namespace ZenlaZo.Implementations
 
                     string jsonPayload = pXML;
                     jsonPayload = jsonPayload.Trim();
-                    string encryptjsonPayload = xmlCryptor.EncryptXmlPayload(jsonPayload, _cryptPassPhrase);
+                    string encryptedJson = xmlCryptor.EncryptXmlPayload(jsonPayload, _cryptPassPhrase);
 
-                    DecryptorpsXML decryptjsonPayload = JsonConvert.DeserializeObject<DecryptorpsXML>(encryptjsonPayload);
+                    DecryptorpsXML encryptedDoc = JsonConvert.DeserializeObject<DecryptorpsXML>(encryptedJson);
 
                     var request = new WADLGetAdditionalRequirements
                     {
                         pSeriesLhioNo = pSeriesLhioNo,
                         pXML = new PXML
                         {
-                            docMimeType = decryptjsonPayload.DocMimeType,
-                            hash = decryptjsonPayload.Hash,
-                            key1 = decryptjsonPayload.Key1,
-                            key2 = decryptjsonPayload.Key2,
-                            iv = decryptjsonPayload.Iv,
-                            doc = decryptjsonPayload.Doc
+                            docMimeType = encryptedDoc.DocMimeType,
+                            hash = encryptedDoc.Hash,
+                            key1 = encryptedDoc.Key1,
+                            key2 = encryptedDoc.Key2,
+                            iv = encryptedDoc.Iv,
+                            doc = encryptedDoc.Doc
                         }
                     };
 
@@ -3454,13 +3447,13 @@ namespace ZenlaZo.Implementations
                         // Add headers to the client
                         client.DefaultRequestHeaders.Add("token", _WADLtoken);
 
-                        HttpResponseMessage response_result = client.PostAsync(requestUrl, jsoncontent).Result;
+                        HttpResponseMessage response = client.PostAsync(requestUrl, jsoncontent).Result;
 
-                        if (response_result.IsSuccessStatusCode)
+                        if (response.IsSuccessStatusCode)
                         {
-                            if (response_result.Content.Headers.ContentType?.MediaType == "application/json")
+                            if (response.Content.Headers.ContentType?.MediaType == "application/json")
                             {
-                                string responseContent = response_result.Content.ReadAsStringAsync().Result;
+                                string responseContent = response.Content.ReadAsStringAsync().Result;
                                 Console.WriteLine("Raw Response: " + responseContent);
 
                                 WADLAddRequirements responseWadl = JsonConvert.DeserializeObject<WADLAddRequirements>(responseContent);
@@ -3472,37 +3465,37 @@ namespace ZenlaZo.Implementations
                                 string jsonContent = JsonConvert.SerializeObject(responseWadl.Result);
                                 Console.WriteLine(jsonContent);
 
-                                string jsonPayload_1 = xmlCryptor.DecryptPayloadDataToXml(jsonContent.Replace("\0", ""), _cryptPassPhrase);
+                                string decryptedMessage = xmlCryptor.DecryptPayloadDataToXml(jsonContent.Replace("\0", ""), _cryptPassPhrase);
 
-                                jsonPayload_1 = jsonPayload_1.Replace("\0", "");
+                                decryptedMessage = decryptedMessage.Replace("\0", "");
 
                                 if (!responseWadl.Success)
                                 {
-                                    MessageBox.Show(jsonPayload_1 + ", please try again tomorrow.", "Submission Failed", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                                    response = false;
+                                    MessageBox.Show(decryptedMessage + ", please try again tomorrow.", "Submission Failed", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                                    isAdded = false;
 
                                 }
                                 else
                                 {
-                                    response = true;
+                                    isAdded = true;
                                 }
 
 
                             }
                             else
                             {
-                                throw new Exception("Unexpected response content type: " + response_result.Content.Headers.ContentType.MediaType);
+                                throw new Exception("Unexpected response content type: " + response.Content.Headers.ContentType.MediaType);
                             }
                         }
                         else
                         {
-                            throw new Exception($"Error: {response_result.StatusCode}");
+                            throw new Exception($"Error: {response.StatusCode}");
                         }
                     }
                 }
-                Logger.Instance.Information("AddRequiredDocument", LoggerAction.RESPONSE.ToString(), response.ToString());
+                Logger.Instance.Information("AddRequiredDocument", LoggerAction.RESPONSE.ToString(), isAdded.ToString());
 
-                return response;
+                return isAdded;
             }
             catch (Exception ex)
             {
@@ -3596,7 +3589,6 @@ namespace ZenlaZo.Implementations
         {
             if (_isDemo)
             {
-                System.Text.UTF8Encoding utf = new System.Text.UTF8Encoding(false); //No BOM
                 string sourceContent = System.IO.File.ReadAllText(sourceFile);
 
                 string targetDirPath = System.IO.Path.GetDirectoryName(dtdFilePath);
@@ -3742,7 +3734,6 @@ namespace ZenlaZo.Implementations
             }
             else
             {
-                System.Text.UTF8Encoding utf = new System.Text.UTF8Encoding(false); //No BOM
                 string sourceContent = System.IO.File.ReadAllText(sourceFile);
 
                 string targetDirPath = System.IO.Path.GetDirectoryName(dtdFilePath);
@@ -3904,7 +3895,6 @@ namespace ZenlaZo.Implementations
         {
             if (_isDemo)
             {
-                System.Text.UTF8Encoding utf = new System.Text.UTF8Encoding(false); //No BOM
                 string sourceContent = System.IO.File.ReadAllText(sourceFile);
 
                 string targetDirPath = System.IO.Path.GetDirectoryName(dtdFilePath);
@@ -3942,35 +3932,35 @@ namespace ZenlaZo.Implementations
                 jsonPayloadcf5 = jsonPayloadcf5.Trim();
                 jsonPayloadeclaims = jsonPayloadeclaims.Trim();
 
-                string encryptjsonPayloadcf5 = xmlCryptor.EncryptXmlPayload(jsonPayloadcf5, _cryptPassPhrase);
-                string encryptjsonPayloadeclaims = xmlCryptor.EncryptXmlPayload(jsonPayloadeclaims, _cryptPassPhrase);
+                string encryptedCf5Json = xmlCryptor.EncryptXmlPayload(jsonPayloadcf5, _cryptPassPhrase);
+                string encryptedEclaimsJson = xmlCryptor.EncryptXmlPayload(jsonPayloadeclaims, _cryptPassPhrase);
 
-                Console.WriteLine(encryptjsonPayloadcf5);
+                Console.WriteLine(encryptedCf5Json);
 
-                DecryptorCF5 decryptjsonPayloadcf5 = JsonConvert.DeserializeObject<DecryptorCF5>(encryptjsonPayloadcf5);
+                DecryptorCF5 encryptedCf5 = JsonConvert.DeserializeObject<DecryptorCF5>(encryptedCf5Json);
 
-                Decryptoreclaims decryptjsonPayloadeclaims = JsonConvert.DeserializeObject<Decryptoreclaims>(encryptjsonPayloadeclaims);
-                Console.WriteLine(decryptjsonPayloadcf5);
+                Decryptoreclaims encryptedEclaims = JsonConvert.DeserializeObject<Decryptoreclaims>(encryptedEclaimsJson);
+                Console.WriteLine(encryptedCf5);
                 var request = new WADLGETvalidateCF5Response
                 {
                     cf5 = new cf5XML
                     {
-                        docMimeType = decryptjsonPayloadcf5.DocMimeType,
-                        hash = decryptjsonPayloadcf5.Hash,
-                        key1 = decryptjsonPayloadcf5.Key1,
-                        key2 = decryptjsonPayloadcf5.Key2,
-                        iv = decryptjsonPayloadcf5.Iv,
-                        doc = decryptjsonPayloadcf5.Doc
+                        docMimeType = encryptedCf5.DocMimeType,
+                        hash = encryptedCf5.Hash,
+                        key1 = encryptedCf5.Key1,
+                        key2 = encryptedCf5.Key2,
+                        iv = encryptedCf5.Iv,
+                        doc = encryptedCf5.Doc
                     },
 
                     eclaims = new eclaimsXML
                     {
-                        docMimeType = decryptjsonPayloadeclaims.DocMimeType,
-                        hash = decryptjsonPayloadeclaims.Hash,
-                        key1 = decryptjsonPayloadeclaims.Key1,
-                        key2 = decryptjsonPayloadeclaims.Key2,
-                        iv = decryptjsonPayloadeclaims.Iv,
-                        doc = decryptjsonPayloadeclaims.Doc
+                        docMimeType = encryptedEclaims.DocMimeType,
+                        hash = encryptedEclaims.Hash,
+                        key1 = encryptedEclaims.Key1,
+                        key2 = encryptedEclaims.Key2,
+                        iv = encryptedEclaims.Iv,
+                        doc = encryptedEclaims.Doc
                     },
                 };
 
@@ -4088,7 +4078,6 @@ namespace ZenlaZo.Implementations
             }
             else
             {
-                System.Text.UTF8Encoding utf = new System.Text.UTF8Encoding(false); //No BOM
                 string sourceContent = System.IO.File.ReadAllText(sourceFile);
 
                 string targetDirPath = System.IO.Path.GetDirectoryName(dtdFilePath);
@@ -4125,35 +4114,35 @@ namespace ZenlaZo.Implementations
                 jsonPayloadcf5 = jsonPayloadcf5.Trim();
                 jsonPayloadeclaims = jsonPayloadeclaims.Trim();
 
-                string encryptjsonPayloadcf5 = xmlCryptor.EncryptXmlPayload(jsonPayloadcf5, _cryptPassPhrase);
-                string encryptjsonPayloadeclaims = xmlCryptor.EncryptXmlPayload(jsonPayloadeclaims, _cryptPassPhrase);
+                string encryptedCf5Json = xmlCryptor.EncryptXmlPayload(jsonPayloadcf5, _cryptPassPhrase);
+                string encryptedEclaimsJson = xmlCryptor.EncryptXmlPayload(jsonPayloadeclaims, _cryptPassPhrase);
 
-                Console.WriteLine(encryptjsonPayloadcf5);
+                Console.WriteLine(encryptedCf5Json);
 
-                DecryptorCF5 decryptjsonPayloadcf5 = JsonConvert.DeserializeObject<DecryptorCF5>(encryptjsonPayloadcf5);
+                DecryptorCF5 encryptedCf5 = JsonConvert.DeserializeObject<DecryptorCF5>(encryptedCf5Json);
 
-                Decryptoreclaims decryptjsonPayloadeclaims = JsonConvert.DeserializeObject<Decryptoreclaims>(encryptjsonPayloadeclaims);
-                Console.WriteLine(decryptjsonPayloadcf5);
+                Decryptoreclaims encryptedEclaims = JsonConvert.DeserializeObject<Decryptoreclaims>(encryptedEclaimsJson);
+                Console.WriteLine(encryptedCf5);
                 var request = new WADLGETvalidateCF5Response
                 {
                     cf5 = new cf5XML
                     {
-                        docMimeType = decryptjsonPayloadcf5.DocMimeType,
-                        hash = decryptjsonPayloadcf5.Hash,
-                        key1 = decryptjsonPayloadcf5.Key1,
-                        key2 = decryptjsonPayloadcf5.Key2,
-                        iv = decryptjsonPayloadcf5.Iv,
-                        doc = decryptjsonPayloadcf5.Doc
+                        docMimeType = encryptedCf5.DocMimeType,
+                        hash = encryptedCf5.Hash,
+                        key1 = encryptedCf5.Key1,
+                        key2 = encryptedCf5.Key2,
+                        iv = encryptedCf5.Iv,
+                        doc = encryptedCf5.Doc
                     },
 
                     eclaims = new eclaimsXML
                     {
-                        docMimeType = decryptjsonPayloadeclaims.DocMimeType,
-                        hash = decryptjsonPayloadeclaims.Hash,
-                        key1 = decryptjsonPayloadeclaims.Key1,
-                        key2 = decryptjsonPayloadeclaims.Key2,
-                        iv = decryptjsonPayloadeclaims.Iv,
-                        doc = decryptjsonPayloadeclaims.Doc
+                        docMimeType = encryptedEclaims.DocMimeType,
+                        hash = encryptedEclaims.Hash,
+                        key1 = encryptedEclaims.Key1,
+                        key2 = encryptedEclaims.Key2,
+                        iv = encryptedEclaims.Iv,
+                        doc = encryptedEclaims.Doc
                     },
                 };
 
@@ -4296,11 +4285,11 @@ namespace ZenlaZo.Implementations
                 myWebClient.Credentials = new NetworkCredential(userName, password);
 
                 // Retrieve the keys file
-                ZenlaZo.Models.ClientKey _clientKey = XmlConvert.DeserializeObject<ZenlaZo.Models.ClientKey>(myWebClient.DownloadString(url));
+                ZenlaZo.Models.ClientKey clientKey = XmlConvert.DeserializeObject<ZenlaZo.Models.ClientKey>(myWebClient.DownloadString(url));
 
-                foreach (var _key in _clientKey.Key)
+                foreach (var key in clientKey.Key)
                 {
-                    if (_key.Pmcc == pmcc) result = _key.Code;
+                    if (key.Pmcc == pmcc) result = key.Code;
                 }
 
                 return result;
