@@ -295,10 +295,8 @@ namespace ZenlaZo.Implementations
                 // encrypted, xml to the caller.
                 var processedXml = _isUseCrypt ? xmlCryptor.DecryptPayloadDataToXml(xml, _cryptPassPhrase) : xml;
 
-                var eligibilityResponse = new Models.EligibilityResponse();
-                // The object from line 268 is replaced here, so deserialization decides the
-                // result; a malformed reply throws into the catch below.
-                eligibilityResponse = XmlConvert.DeserializeObject<Models.EligibilityResponse>(processedXml); ;
+                // A malformed reply throws into the catch below.
+                var eligibilityResponse = XmlConvert.DeserializeObject<Models.EligibilityResponse>(processedXml);
                 // Null characters are stripped from the copy handed back, but deserialization
                 // above ran on the unstripped text.
                 eligibilityResponse.Xml = processedXml.Replace("\0","");

@@ -48,7 +48,7 @@ namespace ZenlaZo.Implementations
                 // strings.
                 using MultipartFormDataContent form = new MultipartFormDataContent();
                 var fileContent = File.ReadAllBytes(filePath);
-                HttpContent stringPathContent = new StringContent(pUserName);
+                HttpContent stringUserNameContent = new StringContent(pUserName);
                 HttpContent stringPasswordContent = new StringContent(pUserPassword );
                 HttpContent stringFileDescriptionCodeContent = new StringContent(fileDescriptionCode);
                 HttpContent stringPmccNoContent = new StringContent(pmccNo);
@@ -56,7 +56,7 @@ namespace ZenlaZo.Implementations
                 HttpContent stringFileExtensionContent = new StringContent(fileExtension);
                 HttpContent bytesContent = new ByteArrayContent(fileContent, 0, fileContent.Length);
                 
-                form.Add(stringPathContent, "name");
+                form.Add(stringUserNameContent, "name");
                 form.Add(stringPasswordContent, "password");
                 form.Add(stringFileDescriptionCodeContent, "description");
                 form.Add(stringPmccNoContent, "pmccno");
@@ -102,12 +102,12 @@ namespace ZenlaZo.Implementations
                 using MultipartFormDataContent form = new MultipartFormDataContent();
                 var fileContent = File.ReadAllBytes(filePath);
 
-                HttpContent stringPathContent = new StringContent(pUserName);
+                HttpContent stringUserNameContent = new StringContent(pUserName);
                 HttpContent stringPasswordContent = new StringContent(pUserPassword);
                 HttpContent stringPmccNoContent = new StringContent(pmccNo);
                 HttpContent bytesContent = new ByteArrayContent(fileContent, 0, fileContent.Length);
 
-                form.Add(stringPathContent, "name");
+                form.Add(stringUserNameContent, "name");
                 form.Add(stringPasswordContent, "password");
                 form.Add(stringPmccNoContent, "pmccno");
                 form.Add(bytesContent, "uploadFile", Path.GetFileName(filePath.ToLower()));
@@ -129,31 +129,30 @@ namespace ZenlaZo.Implementations
         public string SplitPDF(string inputPath, string outputPath, int sizeLimit)
         {
             using PdfReader pdfReader = new PdfReader(inputPath);
-            FileInfo fi = new FileInfo(inputPath);
+            FileInfo pdfSource = new FileInfo(inputPath);
             // Size is rounded up to whole megabytes of 1,000,000 bytes, e.g. 2,500,000 bytes gives
             // 3.
-            decimal fileSizeMb = Math.Ceiling(Convert.ToDecimal(fi.Length) / 1000 / 1000);
+            decimal fileSizeMb = Math.Ceiling(Convert.ToDecimal(pdfSource.Length) / 1000 / 1000);
             
             // Pages per part equal page count divided by the number of parts needed; e.g. 100
             // pages, 3 MB, limit 2 gives 100 / 2 = 50. A sizeLimit of zero throws
             // DivideByZeroException.
-            int divisions = pdfReader.NumberOfPages / Convert.ToInt32(Math.Ceiling(Convert.ToDecimal(fileSizeMb) / Convert.ToDecimal(sizeLimit)));
+            int pagesPerPart = pdfReader.NumberOfPages / Convert.ToInt32(Math.Ceiling(fileSizeMb / Convert.ToDecimal(sizeLimit)));
             // When only one part would result, the file is still split in half, e.g. 7 pages gives
             // 4 per part.
-            divisions = Convert.ToInt32(divisions == pdfReader.NumberOfPages ? Math.Ceiling(Convert.ToDecimal(pdfReader.NumberOfPages) / 2) : divisions);
+            pagesPerPart = Convert.ToInt32(pagesPerPart == pdfReader.NumberOfPages ? Math.Ceiling(Convert.ToDecimal(pdfReader.NumberOfPages) / 2) : pagesPerPart);
             // Keeps the loop step at least one page so the loop always advances.
-            divisions = Math.Max(divisions, 1);
+            pagesPerPart = Math.Max(pagesPerPart, 1);
             int counter = 0;
-            FileInfo pdfSource = new FileInfo(inputPath);
             // Throws when the file name has no dot, because LastIndexOf returns -1.
             string pdfName = pdfSource.Name.Substring(0, pdfSource.Name.LastIndexOf(".")) + "-";
             string outputFile = string.Empty;
-            for (int startPage = 1; startPage <= pdfReader.NumberOfPages; startPage+=divisions)
+            for (int startPage = 1; startPage <= pdfReader.NumberOfPages; startPage+=pagesPerPart)
             {
                 counter++;
                 var pdfFileName = string.Format(pdfName+"{0}", counter);
                 
-                SplitAndSaveInterval(inputPath, outputPath, startPage, divisions, pdfFileName);
+                SplitAndSaveInterval(inputPath, outputPath, startPage, pagesPerPart, pdfFileName);
                 // Returns every output path joined with a trailing semicolon, e.g.
                 // "out\a-1.pdf;out\a-2.pdf;".
                 outputFile = outputFile + outputPath + "\\" + pdfFileName + ".pdf;";

@@ -128,10 +128,10 @@ namespace ZenlaZo.WADL
                     }).ToList()
                 }).ToList();
 
-                WADLInfo wADLInfo = new WADLInfo();
-                wADLInfo.Resources = resources;
-                wADLInfo.BaseUrl = baseUrl;
-                return wADLInfo;
+                WADLInfo wadlInfo = new WADLInfo();
+                wadlInfo.Resources = resources;
+                wadlInfo.BaseUrl = baseUrl;
+                return wadlInfo;
             }
 
             /// <summary>
