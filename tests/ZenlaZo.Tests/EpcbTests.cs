@@ -137,7 +137,7 @@ namespace ZenlaZo.Tests
         [InlineData(true)]
         public void DemoMode_ReturnsTheShippedSamples_EncryptedWhenCryptIsOn(bool crypt)
         {
-            var stub = Path.Combine(StandIn.Root, "002_ZenlaZo", "Stub");
+            var stub = Path.Combine(StandIn.Root, "ZenlaZo", "Stub");
             Directory.CreateDirectory(Path.Combine(Directory.GetCurrentDirectory(), "C:", "eClaimsWebService", "Stub"));
             foreach (var file in Directory.GetFiles(stub))
                 File.Copy(file, @"C:\eClaimsWebService\Stub\" + Path.GetFileName(file), true);
